@@ -218,7 +218,7 @@ namespace App.MailSettings
 			toolTip.SetToolTip(startStopButton, Net2MgrBase.Resources.Generic_lang.startStopService);
 			toolTip.SetToolTip(webAppPictureBox, Net2MgrBase.Resources.Generic_lang.openWebApp);
 			toolTip.SetToolTip(linkLabel, Net2MgrBase.Resources.Generic_lang.openWebApp);
-			toolTip.SetToolTip(webServerPictureBox, Net2MgrBase.Resources.Generic_lang.startI2AWebServerMgr);
+			toolTip.SetToolTip(webServerPictureBox, Net2MgrBase.Resources.Generic_lang.startLORDATORWebServerMgr);
 			toolTip.SetToolTip(delayedStartCheckBox, Net2MgrBase.Resources.Generic_lang.ttDelayedStart);
 			statusGroupBox.Text = Net2MgrBase.Resources.Generic_lang.serviceStatus;
 			linkGroupBox.Text = Net2MgrBase.Resources.Generic_lang.linkToWebApp;
@@ -318,7 +318,7 @@ namespace App.MailSettings
 			delayedStartCheckBox.UseVisualStyleBackColor = true;
 			webServerPictureBox.Anchor = AnchorStyles.Top;
 			webServerPictureBox.Cursor = Cursors.Hand;
-			webServerPictureBox.Image = Net2MgrBase.Properties.Resources.lorvavikwebserver_32x32;
+			webServerPictureBox.Image = Net2MgrBase.Properties.Resources.intoaccesswebserver_32x32;
 			webServerPictureBox.Location = new Point(505, 288);
 			webServerPictureBox.Name = StringResources.Text280();
 			webServerPictureBox.Size = new Size(32, 32);
@@ -512,7 +512,7 @@ namespace App.MailSettings
 			websiteLinkLabel.Click += new EventHandler(OnWebsiteLinkClicked);
 			bannerPictureBox = new PictureBox();
 			((ISupportInitialize)bannerPictureBox).BeginInit();
-			bannerPictureBox.Image = Net2MgrBase.Properties.Resources.LorvaVik_342x117;
+			bannerPictureBox.Image = Net2MgrBase.Properties.Resources.IntoAccess_342x117;
 			bannerPictureBox.Location = new Point(164, 10);
 			bannerPictureBox.Name = StringResources.Text297();
 			bannerPictureBox.Size = new Size(342, 117);

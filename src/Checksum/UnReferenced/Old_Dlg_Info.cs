@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Localization;
 using Net2MgrBase.Resources;
 using Net2MgrBase.Properties;
+using a;
 
 namespace App.MailSettings
 {

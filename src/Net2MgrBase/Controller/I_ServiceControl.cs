@@ -10,5 +10,6 @@ namespace Net2MgrBase.Controller
         bool InitializeWebServer();
         bool IsWebServerInstalled();
         bool GetWebServerConfiguration();
+        void AddStateChanged(OnStateChange handler);
     }
 }

@@ -32,7 +32,7 @@ namespace Net2MgrBase.Controller
 			m_mainForm.AddSaveSettingsRequested(OnSaveSettings);
 			m_mainForm.AddExitRequested(OnCloseApplication);
 			m_mainForm.AddAboutRequested(OnAboutClicked);
-			m_mainForm.TitleText(m_settings.GetApplicationName());
+			m_mainForm.TitleText = m_settings.GetApplicationName();
 
 			m_tooltip = new ToolTip();
 			m_tooltip.AutoPopDelay = 6000;
@@ -102,7 +102,7 @@ namespace Net2MgrBase.Controller
 			{
 				return;
 			}
-			m_mainForm.ActionButtonsEnabled(!disableForm);
+			m_mainForm.ActionButtonsEnabled = !disableForm;
 			if (disableForm)
 			{
 				if (m_waitCursor != null)
@@ -111,16 +111,16 @@ namespace Net2MgrBase.Controller
 				}
 				m_waitCursor = new SmtpScope();
 
-				m_btnPrevEnabled = m_mainForm.PreviousButtonEnabled();
-				m_btnNextEnabled = m_mainForm.NextButtonEnabled();
+				m_btnPrevEnabled = m_mainForm.PreviousButtonEnabled;
+				m_btnNextEnabled = m_mainForm.NextButtonEnabled;
 				m_mainForm.MainMenuStrip.Enabled = false;
-				m_mainForm.PreviousButtonEnabled(false);
-				m_mainForm.NextButtonEnabled(false);
+				m_mainForm.PreviousButtonEnabled = false;
+				m_mainForm.NextButtonEnabled = false;
 			}
 			else
 			{
-				m_mainForm.PreviousButtonEnabled(m_btnPrevEnabled);
-				m_mainForm.NextButtonEnabled(m_btnNextEnabled);
+				m_mainForm.PreviousButtonEnabled = m_btnPrevEnabled;
+				m_mainForm.NextButtonEnabled = m_btnNextEnabled;
 				m_mainForm.MainMenuStrip.Enabled = true;
 				if (m_waitCursor != null)
 				{
@@ -377,7 +377,7 @@ namespace Net2MgrBase.Controller
 		{
 			m_licenceControl = licenceControl;
 			m_serviceControl = serviceControl;
-			m_serviceControl.OnStateChanged += HandleServiceStateChanged;
+			m_serviceControl.AddStateChanged(HandleServiceStateChanged);
 		}
 		protected virtual void SetupPanels()
 		{
@@ -486,11 +486,11 @@ namespace Net2MgrBase.Controller
 				}
 			}
 			BeforeCheckCurentPage(m_controllers[CurrentPageIndex]);
-			m_mainForm.NextButtonEnabled(IsButtonNextEnabled());
-			m_mainForm.NextButtonVisible(IsButtonNextVisible());
+			m_mainForm.NextButtonEnabled = IsButtonNextEnabled();
+			m_mainForm.NextButtonVisible = IsButtonNextVisible();
 			bool isPrevBtnVisibleAndEnabled = IsButtonPreviousEnabledAndVisible();
-			m_mainForm.PreviousButtonEnabled(isPrevBtnVisibleAndEnabled);
-			m_mainForm.PreviousButtonVisible(isPrevBtnVisibleAndEnabled);
+			m_mainForm.PreviousButtonEnabled = isPrevBtnVisibleAndEnabled;
+			m_mainForm.PreviousButtonVisible = isPrevBtnVisibleAndEnabled;
 		}
 
 		private bool IsButtonPreviousEnabledAndVisible()
@@ -576,7 +576,7 @@ namespace Net2MgrBase.Controller
 			{
 				m_currentPageIdx++;
 			} while (m_controllers[m_currentPageIdx].MustBeConcealed);
-			m_mainForm.PreviousButtonEnabled(true);
+			m_mainForm.PreviousButtonEnabled = true;
 			OnBeforeActivateCurrentPage(m_controllers[CurrentPageIndex], true);
 			CheckCurrentPage();
 			m_controllers[CurrentPageIndex].Activate();

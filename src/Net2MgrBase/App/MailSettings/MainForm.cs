@@ -31,7 +31,7 @@ namespace App.MailSettings
 
         private void ApplyBranding()
         {
-            logoPictureBox.Image = LogoImageGetter == null ? Net2MgrBase.Properties.Resources.LorvaVik_106x36 : LogoImageGetter(this);
+            logoPictureBox.Image = LogoImageGetter == null ? Net2MgrBase.Properties.Resources.IntoAccess_106x36 : LogoImageGetter(this);
             nextButton.Image = NextImageGetter == null ? Net2MgrBase.Properties.Resources.next_page_32x32 : NextImageGetter(this);
             previousButton.Image = PreviousImageGetter == null ? Net2MgrBase.Properties.Resources.previous_page_32x32 : PreviousImageGetter(this);
             titleLabel.ForeColor = TitleColorGetter == null ? Color.MediumTurquoise : TitleColorGetter(this);

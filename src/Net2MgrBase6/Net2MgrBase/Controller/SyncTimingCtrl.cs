@@ -18,7 +18,7 @@ namespace Net2MgrBase.Controller
         private SyncSettingsControl m_panel;
         private bool m_valid;
 
-        public List<ComboOption> Timezones { set { m_panel.SetTimes(value); } }
+        public List<ComboOption> Timezones { set { m_panel.SetTimezones(value); } }
         public event BoolValueChangeHandler OnValidityChanged;
 
         public bool MustBeConcealed { get; set; }
