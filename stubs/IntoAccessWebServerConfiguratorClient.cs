@@ -1,8 +1,15 @@
 // SKELETON: stand-in for the IntoAccess web server and its pipe, to be written
 using System;
+using System.IO;
 
 namespace Net2MgrBase.WebServerConfiguratorClient
 {
+	public static class IntoAccessWebServerStub
+	{
+		/// <summary>Where the stand-in keeps the web server's place, configuration and state.</summary>
+		public static string Folder { get; set; } = Path.Combine(Path.GetTempPath(), "Net2ServiceMgr-stubs", "webserver");
+	}
+
 	public class PipeParamsContainer
 	{
 		public string Net2Address = "";

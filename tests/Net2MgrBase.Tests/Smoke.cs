@@ -11,13 +11,12 @@ namespace Net2MgrBase.Tests
 		[Fact]
 		public void Runs()
 		{
-			Console.WriteLine("exe: " + Application.ExecutablePath);
-			Assert.Equal("&File", Net2MgrBase.Resources.Generic_lang.mnuFile);
-			Assert.NotNull(Net2MgrBase.Properties.Resources.Active);
-			Assert.NotNull(Net2MgrBase.Properties.Resources.intoaccess_grey);
-			using (var f = new App.MailSettings.MainForm()) { }
-			using (var f = new App.MailSettings.CleanupProgressForm()) { }
-			using (var f = new App.MailSettings.ServiceControlPanel(new ToolTip())) { }
+			using (var answers = new DialogAnswers(DialogResult.No, DialogResult.OK))
+			{
+				Assert.Equal(DialogResult.No, Net2Base.Generic.FlexibleMessageBox.Show("hello there", "cap", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Error));
+				Assert.Equal(DialogResult.OK, MessageBox.Show("plain box", "cap2"));
+				Console.WriteLine(answers.All);
+			}
 		}
 	}
 }
