@@ -9,7 +9,7 @@ namespace Dialogs
 {
 	/// <summary>
 	/// The manager's settings, kept in one settings file. Every instance reads the file again when another one has
-	/// written it, unless it holds unsaved changes itself.
+	/// written it.
 	/// </summary>
 	public class AppSettings
 	{
@@ -55,41 +55,49 @@ namespace Dialogs
 		}
 
 		private Values m_values = new Values();
-		private DateTime m_loadedStamp = DateTime.MinValue;
-		private bool m_dirty;
+		private string m_loadedText;
+		private readonly List<Action<Values>> m_pending = new List<Action<Values>>();
 
 		public AppSettings()
 		{
 			Load();
 		}
 
+		private string ReadFile()
+		{
+			try
+			{
+				return File.Exists(SettingsFile) ? File.ReadAllText(SettingsFile) : null;
+			}
+			catch (IOException)
+			{
+				return m_loadedText;
+			}
+		}
+
 		private void Load()
 		{
-			m_values = new Values();
-			m_loadedStamp = DateTime.MinValue;
-			if (File.Exists(SettingsFile))
+			m_loadedText = ReadFile();
+			try
 			{
-				m_loadedStamp = File.GetLastWriteTimeUtc(SettingsFile);
-				try
-				{
-					m_values = new JavaScriptSerializer().Deserialize<Values>(File.ReadAllText(SettingsFile)) ?? new Values();
-				}
-				catch (Exception)
-				{
-					m_values = new Values();
-				}
+				m_values = (m_loadedText == null ? null : new JavaScriptSerializer().Deserialize<Values>(m_loadedText)) ?? new Values();
 			}
-			m_dirty = false;
+			catch (Exception)
+			{
+				m_values = new Values();
+			}
+			m_pending.ForEach(edit => edit(m_values));
 		}
 
 		/// <summary>
-		/// The values, read again when another instance has saved the file since.
+		/// The values, read again when another instance has saved the file since; this instance's unsaved changes
+		/// stay on top of them.
 		/// </summary>
 		private Values V
 		{
 			get
 			{
-				if (!m_dirty && File.Exists(SettingsFile) && File.GetLastWriteTimeUtc(SettingsFile) != m_loadedStamp)
+				if (ReadFile() != m_loadedText)
 				{
 					Load();
 				}
@@ -97,11 +105,10 @@ namespace Dialogs
 			}
 		}
 
-		private Values Change()
+		private void Set(Action<Values> edit)
 		{
-			Values values = V;
-			m_dirty = true;
-			return values;
+			edit(V);
+			m_pending.Add(edit);
 		}
 
 		/// <summary>
@@ -112,9 +119,9 @@ namespace Dialogs
 			try
 			{
 				Directory.CreateDirectory(Path.GetDirectoryName(SettingsFile));
-				File.WriteAllText(SettingsFile, new JavaScriptSerializer().Serialize(m_values));
-				m_loadedStamp = File.GetLastWriteTimeUtc(SettingsFile);
-				m_dirty = false;
+				m_loadedText = new JavaScriptSerializer().Serialize(m_values);
+				File.WriteAllText(SettingsFile, m_loadedText);
+				m_pending.Clear();
 			}
 			catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
 			{
@@ -137,17 +144,17 @@ namespace Dialogs
 		public string e() { return typeof(AppSettings).Assembly.GetName().Version.ToString(); }
 		/// <summary>The company name; the service's log location hangs on it.</summary>
 		public string d() { return AppIdentity.CompanyName; }
-		public bool ServiceAutostart { get { return V.ServiceAutostart; } set { Change().ServiceAutostart = value; } }
+		public bool ServiceAutostart { get { return V.ServiceAutostart; } set { Set(v => v.ServiceAutostart = value); } }
 
 		// --- language
 		public string D() { return V.Language; }
-		public void A(string language) { Change().Language = language; }
+		public void A(string language) { Set(v => v.Language = language); }
 		public static string Language { get { return new AppSettings().D(); } }
 
 		// --- licence
 		/// <summary>The chosen licence kind.</summary>
 		public LicenceKind B() { return V.LicenceKind; }
-		public void A(LicenceKind kind) { Change().LicenceKind = kind; }
+		public void A(LicenceKind kind) { Set(v => v.LicenceKind = kind); }
 		public LicenceKind LicenceType { get { return B(); } }
 		public LicenceKind InstalledLicenceKind { get { return B(); } }
 		/// <summary>What the licence formatter is built from.</summary>
@@ -161,56 +168,56 @@ namespace Dialogs
 
 		// --- mail
 		public bool G() { return V.UseMail; }
-		public void B(bool useMail) { Change().UseMail = useMail; }
+		public void B(bool useMail) { Set(v => v.UseMail = useMail); }
 		public string i() { return V.SmtpHost; }
-		public void B(string host) { Change().SmtpHost = host; }
+		public void B(string host) { Set(v => v.SmtpHost = host); }
 		public int L() { return V.SmtpPort; }
-		public void C(int port) { Change().SmtpPort = port; }
+		public void C(int port) { Set(v => v.SmtpPort = port); }
 		public string J() { return V.MailFrom; }
-		public void b(string from) { Change().MailFrom = from; }
+		public void b(string from) { Set(v => v.MailFrom = from); }
 		public string j() { return V.MailTo; }
-		public void C(string to) { Change().MailTo = to; }
+		public void C(string to) { Set(v => v.MailTo = to); }
 		public string E() { return V.MailServerKind; }
-		public void a(string kind) { Change().MailServerKind = kind; }
+		public void a(string kind) { Set(v => v.MailServerKind = kind); }
 		public string p() { return V.SmtpUserName; }
-		public void f(string userName) { Change().SmtpUserName = userName; }
+		public void f(string userName) { Set(v => v.SmtpUserName = userName); }
 		public string P() { return V.SmtpPassword; }
-		public void F(string password) { Change().SmtpPassword = password; }
+		public void F(string password) { Set(v => v.SmtpPassword = password); }
 		public string K() { return V.TenantId; }
-		public void c(string tenantId) { Change().TenantId = tenantId; }
+		public void c(string tenantId) { Set(v => v.TenantId = tenantId); }
 		public string k() { return V.SubjectPrefix; }
-		public void D(string prefix) { Change().SubjectPrefix = prefix; }
+		public void D(string prefix) { Set(v => v.SubjectPrefix = prefix); }
 		public bool g() { return V.MailFiltering; }
-		public void b(bool filtering) { Change().MailFiltering = filtering; }
+		public void b(bool filtering) { Set(v => v.MailFiltering = filtering); }
 		public int h() { return V.MailFilterLevel; }
-		public void B(int level) { Change().MailFilterLevel = level; }
+		public void B(int level) { Set(v => v.MailFilterLevel = level); }
 		public bool H() { return V.MailReports; }
-		public void C(bool reports) { Change().MailReports = reports; }
+		public void C(bool reports) { Set(v => v.MailReports = reports); }
 		public int I() { return V.MailReportState; }
-		public void b(int state) { Change().MailReportState = state; }
+		public void b(int state) { Set(v => v.MailReportState = state); }
 
 		// --- Net2 and web server
 		public string M() { return V.Net2Address; }
-		public void M(string address) { Change().Net2Address = address; }
+		public void M(string address) { Set(v => v.Net2Address = address); }
 		public int N() { return V.Net2Port; }
-		public void N(int port) { Change().Net2Port = port; }
+		public void N(int port) { Set(v => v.Net2Port = port); }
 		public int n() { return V.Net2OperatorId; }
-		public void n(int operatorId) { Change().Net2OperatorId = operatorId; }
+		public void n(int operatorId) { Set(v => v.Net2OperatorId = operatorId); }
 		public string GetOperatorName() { return V.Net2OperatorName; }
-		public void SetOperatorName(string name) { Change().Net2OperatorName = name; }
+		public void SetOperatorName(string name) { Set(v => v.Net2OperatorName = name); }
 		public string o() { return V.Net2Password; }
-		public void o(string password) { Change().Net2Password = password; }
-		public bool AllowSelfSignedCert { get { return V.Net2AllowSelfSignedCert; } set { Change().Net2AllowSelfSignedCert = value; } }
+		public void o(string password) { Set(v => v.Net2Password = password); }
+		public bool AllowSelfSignedCert { get { return V.Net2AllowSelfSignedCert; } set { Set(v => v.Net2AllowSelfSignedCert = value); } }
 		public bool IsSignedUp() { return V.Net2SignedUp; }
-		public void SetSignedUp(bool signedUp) { Change().Net2SignedUp = signedUp; }
+		public void SetSignedUp(bool signedUp) { Set(v => v.Net2SignedUp = signedUp); }
 		/// <summary>Whether the Net2 connection is set up.</summary>
 		public bool r() { return IsSignedUp(); }
 		/// <summary>Whether the settings were saved as configured.</summary>
 		public bool R() { return V.ConfiguredSuccessfully; }
-		public void WriteConfiguredSuccessfully(bool configured) { Change().ConfiguredSuccessfully = configured; }
+		public void WriteConfiguredSuccessfully(bool configured) { Set(v => v.ConfiguredSuccessfully = configured); }
 		public string u() { return V.WebServerPath; }
-		public void u(string path) { Change().WebServerPath = path; }
+		public void u(string path) { Set(v => v.WebServerPath = path); }
 		public int v() { return V.WebServerPort; }
-		public void v(int port) { Change().WebServerPort = port; }
+		public void v(int port) { Set(v => v.WebServerPort = port); }
 	}
 }
