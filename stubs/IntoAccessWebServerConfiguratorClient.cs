@@ -1,6 +1,10 @@
-// SKELETON: stand-in for the IntoAccess web server and its pipe, to be written
+// Stand-in for the IntoAccess web server Net2ApiTsServer.exe and its configuration pipe, another program this
+// machine lacks. The web server's place, configuration and state are files under IntoAccessWebServerStub.Folder:
+// it is installed when Net2ApiTsServer.exe stands there, it holds the configuration in configuration.json, it runs
+// while the file "running" is there, and it listens on the port written in port.txt (8443 without it).
 using System;
 using System.IO;
+using System.Web.Script.Serialization;
 
 namespace Net2MgrBase.WebServerConfiguratorClient
 {
@@ -8,8 +12,22 @@ namespace Net2MgrBase.WebServerConfiguratorClient
 	{
 		/// <summary>Where the stand-in keeps the web server's place, configuration and state.</summary>
 		public static string Folder { get; set; } = Path.Combine(Path.GetTempPath(), "Net2ServiceMgr-stubs", "webserver");
+
+		public const string ServerFile = "Net2ApiTsServer.exe";
+		public const string ConfigurationFile = "configuration.json";
+		public const string RunningFile = "running";
+		public const string PortFile = "port.txt";
+		public const int DefaultPort = 8443;
+
+		public static string File(string name)
+		{
+			return Path.Combine(Folder, name);
+		}
 	}
 
+	/// <summary>
+	/// The configuration the web server holds: the settings' Net2 and mail values.
+	/// </summary>
 	public class PipeParamsContainer
 	{
 		public string Net2Address = "";
@@ -26,17 +44,124 @@ namespace Net2MgrBase.WebServerConfiguratorClient
 
 	public class IntoAccessWebServerConfiguratorClient<T> : IDisposable where T : Dialogs.AppSettings
 	{
-		public IntoAccessWebServerConfiguratorClient(T settings) { }
-		public bool IsIntoAccessWebServerInstalled() { return false; }
-		public PipeParamsContainer GetIntoAccessWebServerConfigurationOnly() { return null; }
-		public bool Init() { return false; }
-		public bool CanCloseWebServer() { return false; }
-		public void StopIntoAccessWebServer() { }
-		public void CheckIntoAccessWebServerLocationAndPort() { }
-		public bool IsIntoAccessWebServerConfigured() { return false; }
-		public bool SendConfigurationToIntoAccessWebServer() { return false; }
-		public bool RestartIntoAccessWebServer() { return false; }
-		public bool GetIntoAccessWebServerConfiguration() { return false; }
-		public void Dispose() { }
+		private readonly T m_settings;
+		private bool m_connected;
+
+		public IntoAccessWebServerConfiguratorClient(T settings)
+		{
+			m_settings = settings;
+		}
+
+		public bool IsIntoAccessWebServerInstalled()
+		{
+			return File.Exists(IntoAccessWebServerStub.File(IntoAccessWebServerStub.ServerFile));
+		}
+
+		/// <summary>Connects to the web server's pipe, which is there when the web server is installed.</summary>
+		public bool Init()
+		{
+			m_connected = IsIntoAccessWebServerInstalled();
+			return m_connected;
+		}
+
+		public bool IsIntoAccessWebServerConfigured()
+		{
+			return m_connected && File.Exists(IntoAccessWebServerStub.File(IntoAccessWebServerStub.ConfigurationFile));
+		}
+
+		public PipeParamsContainer GetIntoAccessWebServerConfigurationOnly()
+		{
+			if (!IsIntoAccessWebServerConfigured())
+			{
+				return null;
+			}
+			return new JavaScriptSerializer().Deserialize<PipeParamsContainer>(File.ReadAllText(IntoAccessWebServerStub.File(IntoAccessWebServerStub.ConfigurationFile)));
+		}
+
+		public bool SendConfigurationToIntoAccessWebServer()
+		{
+			if (!m_connected)
+			{
+				return false;
+			}
+			PipeParamsContainer configuration = new PipeParamsContainer
+			{
+				Net2Address = m_settings.M(),
+				Net2Port = m_settings.N(),
+				Net2OperatorId = m_settings.n(),
+				Net2Password = m_settings.o(),
+				UseMail = m_settings.G(),
+				SmtpHost = m_settings.i(),
+				SmtpPort = m_settings.L(),
+				SendMailTo = m_settings.j(),
+				SendMailFrom = m_settings.J(),
+				MailProvider = m_settings.E()
+			};
+			File.WriteAllText(IntoAccessWebServerStub.File(IntoAccessWebServerStub.ConfigurationFile), new JavaScriptSerializer().Serialize(configuration));
+			return true;
+		}
+
+		/// <summary>
+		/// Copies the configuration the web server holds into the settings and saves them, so that the wizard and
+		/// the service see them; the settings file is written through a fresh instance, which leaves the other
+		/// stored values as they are.
+		/// </summary>
+		public bool GetIntoAccessWebServerConfiguration()
+		{
+			PipeParamsContainer configuration = GetIntoAccessWebServerConfigurationOnly();
+			if (configuration == null)
+			{
+				return false;
+			}
+			Dialogs.AppSettings stored = new Dialogs.AppSettings();
+			foreach (Dialogs.AppSettings settings in new[] { m_settings, stored })
+			{
+				settings.M(configuration.Net2Address);
+				settings.N(configuration.Net2Port);
+				settings.n(configuration.Net2OperatorId);
+				settings.o(configuration.Net2Password);
+				settings.B(configuration.UseMail);
+				settings.B(configuration.SmtpHost);
+				settings.C(configuration.SmtpPort);
+				settings.C(configuration.SendMailTo);
+				settings.b(configuration.SendMailFrom);
+				settings.a(configuration.MailProvider);
+			}
+			stored.X();
+			return true;
+		}
+
+		public void CheckIntoAccessWebServerLocationAndPort()
+		{
+			string portFile = IntoAccessWebServerStub.File(IntoAccessWebServerStub.PortFile);
+			m_settings.u(Path.GetFullPath(IntoAccessWebServerStub.File(IntoAccessWebServerStub.ServerFile)));
+			m_settings.v(File.Exists(portFile) ? int.Parse(File.ReadAllText(portFile).Trim()) : IntoAccessWebServerStub.DefaultPort);
+		}
+
+		public bool RestartIntoAccessWebServer()
+		{
+			if (!m_connected)
+			{
+				return false;
+			}
+			File.WriteAllText(IntoAccessWebServerStub.File(IntoAccessWebServerStub.RunningFile), DateTime.Now.ToString("o"));
+			return true;
+		}
+
+		public bool CanCloseWebServer()
+		{
+			return m_connected && File.Exists(IntoAccessWebServerStub.File(IntoAccessWebServerStub.RunningFile));
+		}
+
+		public void StopIntoAccessWebServer()
+		{
+			File.Delete(IntoAccessWebServerStub.File(IntoAccessWebServerStub.RunningFile));
+		}
+
+		/// <summary>Closes the pipe.</summary>
+		public void Dispose()
+		{
+			m_connected = false;
+		}
 	}
 }

@@ -1,0 +1,212 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Web.Script.Serialization;
+using System.Windows.Forms;
+using App.MailSettings;
+using Dialogs;
+using Localization;
+using Net2Base;
+using Net2MgrBase.Controller;
+using Net2MgrBase.Resources;
+using Net2MgrBase.WebServerConfiguratorClient;
+using Xunit;
+
+namespace Net2MgrBase.Tests
+{
+	public class ServicePageTests
+	{
+		/// <summary>The wizard with the service page only, added as a manager adds its pages.</summary>
+		private class Wizard : MainConfigFormCtrl<AppSettings, Net2Api, CleanupProgressForm>, IDisposable
+		{
+			private readonly bool m_isFreeType;
+
+			public Wizard(Tray tray, bool isFreeType, bool intoAccessServerUsed = false)
+			{
+				m_isFreeType = isFreeType;
+				IsIntoAccessServerUsed = intoAccessServerUsed;
+				SetControllers(tray, tray);
+				Init();
+				m_mainForm.Show();
+			}
+
+			public void Dispose()
+			{
+				m_mainForm.Dispose();
+			}
+
+			protected override void SetupPanels()
+			{
+				m_controllers.Add(GetServiceController(m_isFreeType));
+			}
+
+			public ServiceHandlingCtrl<AppSettings> Page { get { return (ServiceHandlingCtrl<AppSettings>)m_controllers[0]; } }
+			public Control Panel { get { return Field<Control>(Page, "m_panel"); } }
+			public string Status { get { return Field<Label>(Panel, "statusLabel").Text; } }
+			public AppSettings Settings { get { return m_settings; } }
+
+			public void Click()
+			{
+				Field<Button>(Panel, "startStopButton").PerformClick();
+			}
+		}
+
+		private class Tray : ServiceTrayForm<AppSettings, Net2Api, CleanupProgressForm>
+		{
+			private bool m_exited;
+
+			public Tray() : base("Net2 test", Properties.Resources.intoaccess_grey, null)
+			{
+			}
+
+			/// <summary>Waits for the start-up window to close (its worker sleeps 3 s), then exits as the menu does.</summary>
+			protected override void Dispose(bool disposing)
+			{
+				if (m_exited)
+				{
+					base.Dispose(disposing);
+					return;
+				}
+				m_exited = true;
+				Form progress = Field<Form>(this, "progressForm");
+				Stopwatch watch = Stopwatch.StartNew();
+				while (progress.Visible && watch.ElapsedMilliseconds < 10000)
+				{
+					Application.DoEvents();
+					Thread.Sleep(20);
+				}
+				Field<ToolStripMenuItem>(this, "exitMenuItem").PerformClick();
+				base.Dispose(disposing);
+			}
+		}
+
+		private static T Field<T>(object owner, string name)
+		{
+			for (Type type = owner.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+				if (field != null)
+				{
+					return (T)field.GetValue(owner);
+				}
+			}
+			throw new MissingFieldException(name);
+		}
+
+		[Fact]
+		public void StartAndStopThroughThePage()
+		{
+			using (var folder = new TestFolder())
+			using (var answers = new DialogAnswers())
+			using (var tray = new Tray())
+			using (var wizard = new Wizard(tray, true))
+			{
+				Assert.Equal(Generic_lang.serviceIsStopped, wizard.Status);
+
+				Field<CheckBox>(wizard.Panel, "delayedStartCheckBox").Checked = true;
+				Assert.True(wizard.Page.IsChanged());
+				wizard.Click();
+				Assert.True(a.ServiceManager.a());
+				Assert.Equal(Generic_lang.serviceIsRunning, wizard.Status);
+				Assert.Equal(Generic_lang.stopService, Field<Button>(wizard.Panel, "startStopButton").Text);
+				Assert.True(new AppSettings().ServiceAutostart); // saved before the start
+				Assert.False(wizard.Page.IsChanged());
+
+				wizard.Click();
+				Assert.False(a.ServiceManager.a());
+				Assert.Equal(Generic_lang.serviceIsStopped, wizard.Status);
+
+				// started behind the page's back
+				a.ServiceManager.Write(new a.ServiceManager.State { Running = true });
+				wizard.Click();
+				Assert.Contains(Generic_lang.serviceIsAlreadyRunning, answers.All);
+				Assert.Equal(Generic_lang.serviceIsRunning, wizard.Status);
+			}
+		}
+
+		[Fact]
+		public void NotInstalledOrUnlicensedDisablesThePage()
+		{
+			using (var folder = new TestFolder())
+			using (var answers = new DialogAnswers())
+			using (var tray = new Tray())
+			{
+				using (var unlicensed = new Wizard(tray, false))
+				{
+					Assert.Equal(Generic_lang.applicationNotLicenced, unlicensed.Status);
+					Assert.False(unlicensed.Panel.Enabled);
+				}
+
+				a.ServiceManager.Write(new a.ServiceManager.State { Installed = false });
+				using (var notInstalled = new Wizard(tray, true))
+				{
+					Assert.Contains(string.Format(Generic_lang.reinstallService, tray.GetFriendlyName()), answers.All);
+					Assert.Equal(Generic_lang.serviceNotInstalled, notInstalled.Status);
+					Assert.False(notInstalled.Panel.Enabled);
+				}
+			}
+		}
+
+		[Fact]
+		public void StartingTheServiceSyncsTheWebServer()
+		{
+			using (var folder = new TestFolder())
+			using (var answers = new DialogAnswers())
+			{
+				var settings = new AppSettings();
+				settings.M("net2.local");
+				settings.o("secret");
+				settings.C("to@example.org");
+				settings.WriteConfiguredSuccessfully(true);
+				settings.X();
+				var tray = new Tray();
+				tray.SetIntoAccessServerUsed(true);
+				using (tray)
+				using (var wizard = new Wizard(tray, true, true))
+				{
+					Assert.Contains(Generic_lang.webServerIsMissing, answers.All);
+					wizard.Click();
+					Assert.Contains(StringResources.Text365(), answers.All); // could not be started
+					Assert.False(a.ServiceManager.a());
+
+					Directory.CreateDirectory(IntoAccessWebServerStub.Folder);
+					File.WriteAllText(IntoAccessWebServerStub.File(IntoAccessWebServerStub.ServerFile), "");
+					string configuration = IntoAccessWebServerStub.File(IntoAccessWebServerStub.ConfigurationFile);
+					string running = IntoAccessWebServerStub.File(IntoAccessWebServerStub.RunningFile);
+					wizard.Click();
+					Assert.True(a.ServiceManager.a());
+					var held = new JavaScriptSerializer().Deserialize<PipeParamsContainer>(File.ReadAllText(configuration));
+					Assert.Equal(new[] { "net2.local", "secret", "to@example.org" }, new[] { held.Net2Address, held.Net2Password, held.SendMailTo });
+					Assert.True(File.Exists(running));
+					Assert.Contains(NetworkUtils.Firewall.Rules(), r => r[0] == StringResources.Text369() && r[2] == "8443");
+
+					wizard.Click();
+					Assert.False(File.Exists(running));
+
+					// the same settings are not sent again
+					File.SetLastWriteTimeUtc(configuration, new DateTime(2000, 1, 1));
+					wizard.Click();
+					Assert.Equal(new DateTime(2000, 1, 1), File.GetLastWriteTimeUtc(configuration));
+
+					// other settings held by the web server are replaced, and the web server restarted
+					wizard.Click();
+					File.WriteAllText(configuration, File.ReadAllText(configuration).Replace("net2.local", "elsewhere"));
+					wizard.Click();
+					Assert.Contains("net2.local", File.ReadAllText(configuration));
+					Assert.True(File.Exists(running));
+					Assert.Single(NetworkUtils.Firewall.Rules());
+
+					// a wizard opened before the Net2 connection is set up takes it from the web server
+					File.WriteAllText(configuration, File.ReadAllText(configuration).Replace("net2.local", "elsewhere"));
+					using (var opened = new Wizard(tray, true, true))
+					{
+						Assert.Equal("elsewhere", opened.Settings.M());
+					}
+				}
+			}
+		}
+	}
+}
