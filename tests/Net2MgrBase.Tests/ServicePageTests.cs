@@ -44,56 +44,14 @@ namespace Net2MgrBase.Tests
 			}
 
 			public ServiceHandlingCtrl<AppSettings> Page { get { return (ServiceHandlingCtrl<AppSettings>)m_controllers[0]; } }
-			public Control Panel { get { return Field<Control>(Page, "m_panel"); } }
-			public string Status { get { return Field<Label>(Panel, "statusLabel").Text; } }
+			public Control Panel { get { return Tray.Get<Control>(Page, "m_panel"); } }
+			public string Status { get { return Tray.Get<Label>(Panel, "statusLabel").Text; } }
 			public AppSettings Settings { get { return m_settings; } }
 
 			public void Click()
 			{
-				Field<Button>(Panel, "startStopButton").PerformClick();
+				Tray.Get<Button>(Panel, "startStopButton").PerformClick();
 			}
-		}
-
-		private class Tray : ServiceTrayForm<AppSettings, Net2Api, CleanupProgressForm>
-		{
-			private bool m_exited;
-
-			public Tray() : base("Net2 test", Properties.Resources.intoaccess_grey, null)
-			{
-			}
-
-			/// <summary>Waits for the start-up window to close (its worker sleeps 3 s), then exits as the menu does.</summary>
-			protected override void Dispose(bool disposing)
-			{
-				if (m_exited)
-				{
-					base.Dispose(disposing);
-					return;
-				}
-				m_exited = true;
-				Form progress = Field<Form>(this, "progressForm");
-				Stopwatch watch = Stopwatch.StartNew();
-				while (progress.Visible && watch.ElapsedMilliseconds < 10000)
-				{
-					Application.DoEvents();
-					Thread.Sleep(20);
-				}
-				Field<ToolStripMenuItem>(this, "exitMenuItem").PerformClick();
-				base.Dispose(disposing);
-			}
-		}
-
-		private static T Field<T>(object owner, string name)
-		{
-			for (Type type = owner.GetType(); type != null; type = type.BaseType)
-			{
-				FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-				if (field != null)
-				{
-					return (T)field.GetValue(owner);
-				}
-			}
-			throw new MissingFieldException(name);
 		}
 
 		[Fact]
@@ -106,12 +64,12 @@ namespace Net2MgrBase.Tests
 			{
 				Assert.Equal(Generic_lang.serviceIsStopped, wizard.Status);
 
-				Field<CheckBox>(wizard.Panel, "delayedStartCheckBox").Checked = true;
+				Tray.Get<CheckBox>(wizard.Panel, "delayedStartCheckBox").Checked = true;
 				Assert.True(wizard.Page.IsChanged());
 				wizard.Click();
 				Assert.True(a.ServiceManager.a());
 				Assert.Equal(Generic_lang.serviceIsRunning, wizard.Status);
-				Assert.Equal(Generic_lang.stopService, Field<Button>(wizard.Panel, "startStopButton").Text);
+				Assert.Equal(Generic_lang.stopService, Tray.Get<Button>(wizard.Panel, "startStopButton").Text);
 				Assert.True(new AppSettings().ServiceAutostart); // saved before the start
 				Assert.False(wizard.Page.IsChanged());
 

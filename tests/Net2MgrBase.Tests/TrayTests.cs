@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using App.MailSettings;
 using Dialogs;
@@ -44,8 +44,12 @@ namespace Net2MgrBase.Tests
 			typeof(ServiceTrayForm<AppSettings, Net2Api, CleanupProgressForm>).GetMethod("UpdateMenuState", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this, null);
 		}
 
+		/// <summary>Stops the start-up worker's end and the state timer from reaching a closed tray, and closes the rest.</summary>
 		protected override void Dispose(bool disposing)
 		{
+			MethodInfo completed = typeof(ServiceTrayForm<AppSettings, Net2Api, CleanupProgressForm>).GetMethod("OnStartupCompleted", BindingFlags.NonPublic | BindingFlags.Instance);
+			Get<BackgroundWorker>(this, "startupWorker").RunWorkerCompleted -= (RunWorkerCompletedEventHandler)Delegate.CreateDelegate(typeof(RunWorkerCompletedEventHandler), this, completed);
+			Get<Timer>(this, "stateTimer")?.Stop();
 			foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != this).ToList())
 			{
 				form.Dispose();
