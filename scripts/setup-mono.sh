@@ -4,7 +4,7 @@
 # Windows: the wizard checks it.
 set -euo pipefail
 need=""
-for p in mono-complete xvfb xauth libgdiplus; do
+for p in mono-complete xvfb xauth libgdiplus fonts-liberation; do
 	dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
 done
 if [ -n "$need" ]; then

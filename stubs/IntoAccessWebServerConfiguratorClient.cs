@@ -103,8 +103,7 @@ namespace Net2MgrBase.WebServerConfiguratorClient
 
 		/// <summary>
 		/// Copies the configuration the web server holds into the settings and saves them, so that the wizard and
-		/// the service see them; the settings file is written through a fresh instance, which leaves the other
-		/// stored values as they are.
+		/// the service see them.
 		/// </summary>
 		public bool GetIntoAccessWebServerConfiguration()
 		{
@@ -113,21 +112,17 @@ namespace Net2MgrBase.WebServerConfiguratorClient
 			{
 				return false;
 			}
-			Dialogs.AppSettings stored = new Dialogs.AppSettings();
-			foreach (Dialogs.AppSettings settings in new[] { m_settings, stored })
-			{
-				settings.M(configuration.Net2Address);
-				settings.N(configuration.Net2Port);
-				settings.n(configuration.Net2OperatorId);
-				settings.o(configuration.Net2Password);
-				settings.B(configuration.UseMail);
-				settings.B(configuration.SmtpHost);
-				settings.C(configuration.SmtpPort);
-				settings.C(configuration.SendMailTo);
-				settings.b(configuration.SendMailFrom);
-				settings.a(configuration.MailProvider);
-			}
-			stored.X();
+			m_settings.M(configuration.Net2Address);
+			m_settings.N(configuration.Net2Port);
+			m_settings.n(configuration.Net2OperatorId);
+			m_settings.o(configuration.Net2Password);
+			m_settings.B(configuration.UseMail);
+			m_settings.B(configuration.SmtpHost);
+			m_settings.C(configuration.SmtpPort);
+			m_settings.C(configuration.SendMailTo);
+			m_settings.b(configuration.SendMailFrom);
+			m_settings.a(configuration.MailProvider);
+			m_settings.X();
 			return true;
 		}
 
