@@ -49,11 +49,6 @@ namespace Net2MgrBase.Tests
 			}
 		}
 
-		private static T Find<T>(Control root, string name) where T : Control
-		{
-			return (T)root.Controls.Find(name, true).Single();
-		}
-
 		private static ServiceApiSettings Filled(ServiceAPIInterfaceType apiInterface, int port, string certFile = "api.pfx")
 		{
 			return new ServiceApiSettings { InputServiceAPIInterface = apiInterface, InputServiceAPIPort = port, ServiceAPICertFile = certFile, ServiceAPICertPassword = "secret", ServiceAPIUserName = "api", ServiceAPIPassword = "pw" };
@@ -71,22 +66,22 @@ namespace Net2MgrBase.Tests
 				Form form = manager.Form;
 				Assert.True(manager.Page.IsValid());
 
-				Find<ComboBox>(form, "interfaceComboBox").SelectedIndex = 1;
+				TestFolder.Find<ComboBox>(form, "interfaceComboBox").SelectedIndex = 1;
 				Assert.Equal(new[] { false }, validity);
-				Find<TextBox>(form, "userNameTextBox").Text = "api";
-				Find<TextBox>(form, "passwordTextBox").Text = "pw";
-				Find<TextBox>(form, "certPasswordTextBox").Text = "secret";
+				TestFolder.Find<TextBox>(form, "userNameTextBox").Text = "api";
+				TestFolder.Find<TextBox>(form, "passwordTextBox").Text = "pw";
+				TestFolder.Find<TextBox>(form, "certPasswordTextBox").Text = "secret";
 				Assert.Equal(new[] { false, false, false, false }, validity);
 				form.Controls.OfType<App.MailSettings.ServiceApiSettingsPanel>().Single().CertFile = folder.File("api.pfx");
 				Assert.Equal(5, validity.Count);
 				Assert.True(validity.Last());
 
-				Find<ComboBox>(form, "interfaceComboBox").SelectedIndex = 2;
+				TestFolder.Find<ComboBox>(form, "interfaceComboBox").SelectedIndex = 2;
 				Assert.True(validity.Last());
-				Find<TextBox>(form, "passwordTextBox").Text = " ";
+				TestFolder.Find<TextBox>(form, "passwordTextBox").Text = " ";
 				Assert.False(validity.Last());
 				Assert.False(manager.Page.IsValid());
-				Find<ComboBox>(form, "interfaceComboBox").SelectedIndex = 0;
+				TestFolder.Find<ComboBox>(form, "interfaceComboBox").SelectedIndex = 0;
 				Assert.True(validity.Last());
 				form.Dispose();
 			}
@@ -105,15 +100,15 @@ namespace Net2MgrBase.Tests
 				page.Activate();
 				form.Show();
 
-				Find<Button>(form, "checkCertificateButton").PerformClick();
+				TestFolder.Find<Button>(form, "checkCertificateButton").PerformClick();
 				Assert.StartsWith(Generic_lang.info + ": ", answers.Shown[0]);
 				Assert.Contains(Generic_lang.subject + ": CN=Net2 API Test", answers.Shown[0]);
 				Assert.Contains(Generic_lang.issuer + ": CN=Net2 API Test", answers.Shown[0]);
 				Assert.Contains(Generic_lang.expires + ": ", answers.Shown[0]);
 				Assert.Contains("2046", answers.Shown[0]);
 
-				Find<TextBox>(form, "certPasswordTextBox").Text = "wrong";
-				Find<Button>(form, "checkCertificateButton").PerformClick();
+				TestFolder.Find<TextBox>(form, "certPasswordTextBox").Text = "wrong";
+				TestFolder.Find<Button>(form, "checkCertificateButton").PerformClick();
 				Assert.Equal(2, answers.Shown.Count);
 				Assert.StartsWith(Generic_lang.error + ": ", answers.Shown[1]);
 				Assert.DoesNotContain("CN=Net2 API Test", answers.Shown[1]);
@@ -132,9 +127,9 @@ namespace Net2MgrBase.Tests
 				var page = new ServiceAPISettingsCtrl(form, settings, new ToolTip());
 				page.Init();
 
-				Find<ComboBox>(form, "interfaceComboBox").SelectedIndex = 2;
-				Find<NumericUpDown>(form, "portNumeric").Value = 7000;
-				Find<TextBox>(form, "userNameTextBox").Text = "other";
+				TestFolder.Find<ComboBox>(form, "interfaceComboBox").SelectedIndex = 2;
+				TestFolder.Find<NumericUpDown>(form, "portNumeric").Value = 7000;
+				TestFolder.Find<TextBox>(form, "userNameTextBox").Text = "other";
 				Assert.True(page.IsChanged());
 				page.WriteSettings();
 				Assert.Equal(ServiceAPIInterfaceType.All, settings.InputServiceAPIInterface);
@@ -144,7 +139,7 @@ namespace Net2MgrBase.Tests
 				Assert.Equal(new[] { "https://+:7000/" }, NetshRunner.Reservations());
 				Assert.Equal("7000", Firewall.Rules().Single()[2]);
 
-				Find<ComboBox>(form, "interfaceComboBox").SelectedIndex = 0;
+				TestFolder.Find<ComboBox>(form, "interfaceComboBox").SelectedIndex = 0;
 				page.WriteSettings();
 				Assert.Empty(NetshRunner.Reservations());
 				Assert.Empty(Firewall.Rules());
@@ -152,7 +147,7 @@ namespace Net2MgrBase.Tests
 
 				// a reservation netsh refuses (it exists already) is reported
 				NetshRunner.AddUrlAcl("https://localhost:7000/");
-				Find<ComboBox>(form, "interfaceComboBox").SelectedIndex = 1;
+				TestFolder.Find<ComboBox>(form, "interfaceComboBox").SelectedIndex = 1;
 				page.WriteSettings();
 				Assert.Single(answers.Shown);
 				Assert.StartsWith(Generic_lang.error + ": " + Generic_lang.setACLFailed, answers.Shown[0]);

@@ -50,10 +50,10 @@ namespace Net2MgrBase.Tests
 				else
 				{
 					string[] entry = m_entries.Dequeue().Split(':');
-					Find<TextBox>(top, "hourTextBox").Text = entry[0];
-					Find<TextBox>(top, "minuteTextBox").Text = entry[1];
+					TestFolder.Find<TextBox>(top, "hourTextBox").Text = entry[0];
+					TestFolder.Find<TextBox>(top, "minuteTextBox").Text = entry[1];
 					m_clicking = true;
-					top.BeginInvoke((Action)(() => { Find<Button>(top, "addButton").PerformClick(); m_clicking = false; }));
+					top.BeginInvoke((Action)(() => { TestFolder.Find<Button>(top, "addButton").PerformClick(); m_clicking = false; }));
 				}
 			}
 
@@ -61,11 +61,6 @@ namespace Net2MgrBase.Tests
 			{
 				m_timer.Dispose();
 			}
-		}
-
-		private static T Find<T>(Control root, string name) where T : Control
-		{
-			return (T)root.Controls.Find(name, true).Single();
 		}
 
 		private static SyncTimingCtrl Page(Form form, SyncTimingSettings settings)
@@ -82,19 +77,19 @@ namespace Net2MgrBase.Tests
 		{
 			using (var answers = new EditorAnswers(entries))
 			{
-				Find<Button>(form, "addTimeButton").PerformClick();
+				TestFolder.Find<Button>(form, "addTimeButton").PerformClick();
 				Assert.Empty(answers.Shown);
 			}
 		}
 
 		private static string[] Times(Form form)
 		{
-			return Find<Panel>(form, "timesPanel").Controls.OfType<Label>().Select(l => l.Text).ToArray();
+			return TestFolder.Find<Panel>(form, "timesPanel").Controls.OfType<Label>().Select(l => l.Text).ToArray();
 		}
 
 		private static void Remove(Form form, string time)
 		{
-			Control[] row = Find<Panel>(form, "timesPanel").Controls.Cast<Control>().ToArray();
+			Control[] row = TestFolder.Find<Panel>(form, "timesPanel").Controls.Cast<Control>().ToArray();
 			((Button)row[Array.FindIndex(row, c => c.Text == time) + 1]).PerformClick();
 		}
 
@@ -122,7 +117,7 @@ namespace Net2MgrBase.Tests
 				Assert.Empty(Times(form));
 				Assert.Equal(new[] { true, false }, validity);
 
-				Find<RadioButton>(form, "intervalRadio").Checked = true;
+				TestFolder.Find<RadioButton>(form, "intervalRadio").Checked = true;
 				Assert.Equal(new[] { true, false, true }, validity);
 			}
 		}
@@ -141,9 +136,9 @@ namespace Net2MgrBase.Tests
 				Add(form, "12:00");
 				Assert.True(page.IsChanged());
 
-				Find<RadioButton>(form, "intervalRadio").Checked = true;
-				Find<NumericUpDown>(form, "syncIntervalInput").Value = 300;
-				Find<ComboBox>(form, "timezoneCombo").SelectedIndex = 0;
+				TestFolder.Find<RadioButton>(form, "intervalRadio").Checked = true;
+				TestFolder.Find<NumericUpDown>(form, "syncIntervalInput").Value = 300;
+				TestFolder.Find<ComboBox>(form, "timezoneCombo").SelectedIndex = 0;
 				page.WriteSettings();
 				Assert.False(settings.UseFixedInterval);
 				Assert.Equal(300, settings.SyncInterval);
@@ -160,7 +155,7 @@ namespace Net2MgrBase.Tests
 			using (var answers = new EditorAnswers("24:00", "07:30", "7:x"))
 			{
 				Page(form, new SyncTimingSettings { UseFixedInterval = true, SyncFixedTimes = new List<Time> { new Time { Hour = 7, Min = 30 } } });
-				Find<Button>(form, "addTimeButton").PerformClick();
+				TestFolder.Find<Button>(form, "addTimeButton").PerformClick();
 				Assert.Equal(new[] { Generic_lang.enterTime, Generic_lang.enterTime, Generic_lang.enterTime }, answers.Shown);
 				Assert.Equal(new[] { "07:30" }, Times(form));
 			}

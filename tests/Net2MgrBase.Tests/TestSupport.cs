@@ -69,6 +69,12 @@ namespace Net2MgrBase.Tests
 			Net2MgrBase.WebServerConfiguratorClient.IntoAccessWebServerStub.Folder = File("webserver");
 		}
 
+		/// <summary>A control of a form or panel, by its name.</summary>
+		public static T Find<T>(Control root, string name) where T : Control
+		{
+			return (T)root.Controls.Find(name, true).Single();
+		}
+
 		public string File(string name)
 		{
 			return System.IO.Path.Combine(Path, name);
