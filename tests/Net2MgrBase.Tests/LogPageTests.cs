@@ -99,7 +99,7 @@ namespace Net2MgrBase.Tests
 
 				Tray.Get<CheckBox>(filter, "CaseSensitiveCheckbox").Checked = true;
 				page.ShowLog();
-				Assert.Empty(page.Box.Lines.Where(l => l.Length > 0));
+				Assert.DoesNotContain(page.Box.Lines, l => l.Length > 0);
 				Tray.Get<CheckBox>(page.Panel, "filterCheckBox").Checked = false;
 				Assert.Equal(30, page.Box.Lines.Count(l => l.Length > 0));
 

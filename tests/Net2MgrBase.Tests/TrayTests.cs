@@ -119,7 +119,7 @@ namespace Net2MgrBase.Tests
 		}
 
 		[Fact]
-		public void StartIsEnabledOnlyForAConfiguredLicensedOrTrialSetupOrARunningService()
+		public void StartIsEnabledOnlyForAConfiguredLicensedOrTrialSetupOrARunningServiceAndExitEnds()
 		{
 			using (new TestFolder())
 			{
@@ -129,6 +129,8 @@ namespace Net2MgrBase.Tests
 				settings.SaveNow();
 				using (var tray = new Tray())
 				{
+					var managersItem = new ToolStripMenuItem("Manager's own");
+					tray.AddMenuItems(new List<ToolStripItem> { managersItem });
 					tray.UpdateMenu();
 					Assert.False(tray.Item("startServiceMenuItem").Enabled, "unlicensed");
 
@@ -137,6 +139,7 @@ namespace Net2MgrBase.Tests
 					tray.UpdateMenu();
 					Assert.True(tray.Item("startServiceMenuItem").Enabled, "trial");
 					Assert.False(tray.Item("stopServiceMenuItem").Enabled);
+					Assert.False(managersItem.Enabled, "stopped");
 
 					settings.A(a.LicenceKind.Basic);
 					settings.SaveNow();
@@ -144,6 +147,11 @@ namespace Net2MgrBase.Tests
 					tray.UpdateMenu();
 					Assert.False(tray.Item("startServiceMenuItem").Enabled, "running");
 					Assert.True(tray.Item("stopServiceMenuItem").Enabled, "running");
+					Assert.True(managersItem.Enabled, "running");
+
+					tray.Show();
+					tray.Item("exitMenuItem").PerformClick();
+					Assert.False(tray.Visible, "exit");
 				}
 			}
 		}

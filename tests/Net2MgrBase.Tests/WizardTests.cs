@@ -158,19 +158,25 @@ namespace Net2MgrBase.Tests
 		}
 
 		[Fact]
-		public void ExitClosesTheWizardAndTellsTheTrayToEnd()
+		public void ConfigureOpensTheWizardAndItsExitEndsTheProgram()
 		{
 			using (new TestFolder())
 			using (var tray = new Tray())
+			using (var exit = new Timer { Interval = 100 })
 			{
 				StoreSetup(signedUp: true);
-				using (var wizard = new Wizard(tray))
-				using (var exit = new Timer { Interval = 100 })
+				MainForm wizard = null;
+				exit.Tick += (s, e) =>
 				{
-					exit.Tick += (s, e) => { exit.Stop(); wizard.Click("exitMenuItem"); };
-					exit.Start();
-					Assert.Equal(DialogResult.Abort, wizard.ShowDialog());
-				}
+					wizard = Application.OpenForms.OfType<MainForm>().Single();
+					exit.Stop();
+					((ToolStripMenuItem)Tray.Get<object>(wizard, "exitMenuItem")).PerformClick();
+				};
+				exit.Start();
+				tray.Show();
+				tray.Item("configureMenuItem").PerformClick();
+				Assert.False(wizard.Visible);
+				Assert.True(tray.IsDisposed);
 			}
 		}
 	}
