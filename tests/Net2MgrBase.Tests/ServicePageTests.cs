@@ -1,9 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using App.MailSettings;
