@@ -742,6 +742,7 @@ namespace App.MailSettings
 		{
 			if (disposing && components != null)
 			{
+				notifyIcon.Visible = false;
 				components.Dispose();
 			}
 			base.Dispose(disposing);
