@@ -11,9 +11,7 @@ namespace NetworkUtils
 	{
 		public enum Protocol
 		{
-			TCP = 6,
-			UDP = 17,
-			ANY = 256
+			TCP = 6
 		}
 
 		/// <summary>Where the rules are kept.</summary>

@@ -22,7 +22,6 @@ namespace Net2Base
 		public class Operator
 		{
 			public int Id;
-			public string Name;
 			public int Level;
 		}
 
@@ -63,7 +62,7 @@ namespace Net2Base
 				.Where(l => !l.StartsWith("#"))
 				.Select(l => l.Split(';'))
 				.FirstOrDefault(f => f.Length == 4 && f[1] == name && f[2] == password);
-			return fields == null ? null : new Operator { Id = int.Parse(fields[0]), Name = fields[1], Level = int.Parse(fields[3]) };
+			return fields == null ? null : new Operator { Id = int.Parse(fields[0]), Level = int.Parse(fields[3]) };
 		}
 
 		public override void Dispose()

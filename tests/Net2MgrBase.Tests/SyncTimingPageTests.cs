@@ -143,7 +143,7 @@ namespace Net2MgrBase.Tests
 				Assert.False(settings.UseFixedInterval);
 				Assert.Equal(300, settings.SyncInterval);
 				Assert.Equal(1, settings.SyncTimezoneId);
-				Assert.Equal(new[] { "07:30", "12:00", "18:05" }, settings.SyncFixedTimes.OrderBy(t => t).Select(t => t.ToString()));
+				Assert.Equal(new[] { (7, 30), (12, 0), (18, 5) }, settings.SyncFixedTimes.OrderBy(t => t).Select(t => (t.Hour, t.Min)));
 				Assert.False(page.IsChanged());
 			}
 		}

@@ -42,11 +42,6 @@ namespace Net2Base.DAO
 		{
 			return (Hour * 60 + Min).CompareTo(other.Hour * 60 + other.Min);
 		}
-
-		public override string ToString()
-		{
-			return string.Format(Localization.StringResources.Text317(), Hour, Min);
-		}
 	}
 
 	/// <summary>

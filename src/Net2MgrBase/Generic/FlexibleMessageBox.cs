@@ -12,17 +12,7 @@ namespace Net2Base.Generic
 
 		public static DialogResult Show(string text)
 		{
-			return Show(text, string.Empty);
-		}
-
-		public static DialogResult Show(string text, string caption)
-		{
-			return Show(text, caption, MessageBoxButtons.OK);
-		}
-
-		public static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
-		{
-			return Show(text, caption, buttons, MessageBoxIcon.None);
+			return Show(text, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.None);
 		}
 
 		public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
