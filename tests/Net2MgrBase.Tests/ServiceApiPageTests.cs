@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Dialogs;
 using Net2Base.DAO;
@@ -43,9 +44,9 @@ namespace Net2MgrBase.Tests
 			protected override void SetupPanels()
 			{
 				Page = new ServiceAPISettingsCtrl(m_mainForm, Settings, m_tooltip);
+				m_controllers.Add(Page);
 				Page.OnValidityChanged += HandleControllerValidityChanged;
 				Page.Init();
-				m_controllers.Add(Page);
 			}
 		}
 
@@ -71,9 +72,11 @@ namespace Net2MgrBase.Tests
 				TestFolder.Find<TextBox>(form, "userNameTextBox").Text = "api";
 				TestFolder.Find<TextBox>(form, "passwordTextBox").Text = "pw";
 				TestFolder.Find<TextBox>(form, "certPasswordTextBox").Text = "secret";
-				Assert.Equal(new[] { false, false, false, false }, validity);
-				form.Controls.OfType<App.MailSettings.ServiceApiSettingsPanel>().Single().CertFile = folder.File("api.pfx");
-				Assert.Equal(5, validity.Count);
+				Assert.Equal(new[] { false, false, false, true }, validity);
+				App.MailSettings.ServiceApiSettingsPanel panel = form.Controls.OfType<App.MailSettings.ServiceApiSettingsPanel>().Single();
+				panel.CertFile = "";
+				Assert.False(validity.Last());
+				panel.CertFile = folder.File("api.pfx");
 				Assert.True(validity.Last());
 
 				TestFolder.Find<ComboBox>(form, "interfaceComboBox").SelectedIndex = 2;
@@ -84,6 +87,25 @@ namespace Net2MgrBase.Tests
 				TestFolder.Find<ComboBox>(form, "interfaceComboBox").SelectedIndex = 0;
 				Assert.True(validity.Last());
 				form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void CertBoxOpensTheFileDialogOnANewSetup()
+		{
+			using (var form = new Form())
+			using (var answers = new DialogAnswers(DialogResult.Cancel))
+			{
+				var page = new ServiceAPISettingsCtrl(form, new ServiceApiSettings(), new ToolTip());
+				page.Init();
+				page.Activate();
+				form.Show();
+				TextBox box = TestFolder.Find<TextBox>(form, "certFileTextBox");
+				typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+				Assert.Single(answers.Shown);
+				Assert.Contains("ServiceAPI.pfx " + new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Name + " Look in:", answers.Shown[0]);
+				Assert.True(box.Visible);
+				Assert.Equal("ServiceAPI.pfx", box.Text);
 			}
 		}
 

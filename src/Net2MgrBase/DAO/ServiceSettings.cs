@@ -26,7 +26,7 @@ namespace Net2Base.DAO
 		public string ServiceAPIUserName { get; set; } = "";
 		public string ServiceAPIPassword { get; set; } = "";
 		public SslProtocols ServiceAPISslProtocol { get; set; } = SslProtocols.Tls12 | SslProtocols.Tls11 | SslProtocols.Tls;
-		public string ServiceAPICertFile { get; set; } = "";
+		public string ServiceAPICertFile { get; set; } = "ServiceAPI.pfx";
 		public string ServiceAPICertPassword { get; set; } = "";
 	}
 
