@@ -522,8 +522,9 @@ namespace App.MailSettings
 			contentPanel.Controls.Add(bannerPictureBox);
 			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(CleanupProgressForm));
 			Icon = (Icon)componentResourceManager.GetObject(StringResources.Text298());
-			new ToolTip().SetToolTip(mailIcon, StringResources.Text299());
-			new ToolTip().SetToolTip(websiteLinkLabel, StringResources.Text300());
+			components = new Container();
+			new ToolTip(components).SetToolTip(mailIcon, StringResources.Text299());
+			new ToolTip(components).SetToolTip(websiteLinkLabel, StringResources.Text300());
 		}
 
 		protected virtual void InitializeMainControls()

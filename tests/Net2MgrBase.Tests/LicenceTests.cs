@@ -83,20 +83,23 @@ namespace Net2MgrBase.Tests
 				var open = new AppSettings();
 				Assert.False(open.R());
 				Assert.Equal(LicenceKind.Unlicensed, open.B());
+				open.A("de-DE");
 
 				var wizard = new AppSettings();
 				wizard.B("mail.example.org");
 				wizard.C(587);
-				wizard.f("mailer");
-				wizard.F("secret");
+				wizard.F("mailer");
+				wizard.f("secret");
 				wizard.WriteConfiguredSuccessfully(true);
 				wizard.SaveNow();
+				open.SaveNow();
 
 				var again = new AppSettings();
+				Assert.Equal("de-DE", again.D());
 				Assert.Equal("mail.example.org", again.i());
 				Assert.Equal(587, again.L());
-				Assert.Equal("mailer", again.p());
-				Assert.Equal("secret", again.P());
+				Assert.Equal("mailer", again.P());
+				Assert.Equal("secret", again.p());
 				Assert.True(open.R());
 
 				AppSettings.SettingsFile = Path.Combine(folder.File("settings.json"), "in-a-file");

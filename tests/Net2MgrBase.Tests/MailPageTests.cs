@@ -42,8 +42,8 @@ namespace Net2MgrBase.Tests
 				Assert.True(page.IsValid());
 				panel.SetSmtpPort(587);
 				Assert.False(page.IsValid());
-				panel.SetPassword("bob");
-				panel.SetUserName("secret");
+				panel.SetUserName("bob");
+				panel.SetPassword("secret");
 				Assert.True(page.IsValid());
 				panel.SetAuthType(Localization.StringResources.Text93());
 				Assert.Equal("smtp.office365.com", panel.GetSmtpHost());
@@ -63,20 +63,29 @@ namespace Net2MgrBase.Tests
 				MailSettingsCtrl<AppSettings> page = new MailSettingsCtrl<AppSettings>(form, settings, new ToolTip());
 				MailSettingsControl panel = PanelOf(form);
 				Assert.False(page.IsChanged());
+				int smtpTop = TestFolder.Find<GroupBox>(form, "smtpGroupBox").Top;
 				page.MailFiltersEnabled = true;
 				page.MailReportLevelsEnabled = true;
 				panel.SetUseMail(true);
 				panel.SetSmtpPort(587);
 				panel.SetSmtpHost("mail.example.org");
-				panel.SetPassword("bob");
-				panel.SetUserName("secret");
+				TestFolder.Find<TextBox>(form, "userNameTextBox").Text = "bob";
+				TestFolder.Find<TextBox>(form, "passwordTextBox").Text = "secret";
 				panel.SetFilterLevel(1);
 				panel.SetReportsState(0);
 				Assert.True(page.IsChanged());
 				page.WriteSettings();
 				Assert.False(page.IsChanged());
 				Assert.Equal(new object[] { true, "mail.example.org", 587, "bob", "secret", true, 1, true, 0 },
-					new object[] { settings.G(), settings.i(), settings.L(), settings.p(), settings.P(), settings.g(), settings.h(), settings.H(), settings.I() });
+					new object[] { settings.G(), settings.i(), settings.L(), settings.P(), settings.p(), settings.g(), settings.h(), settings.H(), settings.I() });
+				Assert.Equal("bob", page.GetSmtpUserName());
+
+				// a manager turning filters and reports off again takes the group away and moves the boxes back
+				page.MailFiltersEnabled = false;
+				page.MailReportLevelsEnabled = false;
+				Assert.False(panel.IsFilteringEnabled() || panel.IsReportsEnabled());
+				Assert.Empty(form.Controls.Find("filterGroupBox", true));
+				Assert.Equal(smtpTop, TestFolder.Find<GroupBox>(form, "smtpGroupBox").Top);
 			}
 		}
 

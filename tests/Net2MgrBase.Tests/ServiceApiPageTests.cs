@@ -144,7 +144,7 @@ namespace Net2MgrBase.Tests
 			using (var form = new Form())
 			using (var answers = new DialogAnswers(DialogResult.OK))
 			{
-				NetshRunner.AddUrlAcl("https://localhost:6091/");
+				NetshRunner.AddUrlAcl("http://localhost:6091/");
 				ServiceApiSettings settings = Filled(ServiceAPIInterfaceType.Local, 6091);
 				var page = new ServiceAPISettingsCtrl(form, settings, new ToolTip());
 				page.Init();
@@ -168,7 +168,7 @@ namespace Net2MgrBase.Tests
 				Assert.Empty(answers.Shown);
 
 				// a reservation netsh refuses (it exists already) is reported
-				NetshRunner.AddUrlAcl("https://localhost:7000/");
+				NetshRunner.AddUrlAcl("http://localhost:7000/");
 				TestFolder.Find<ComboBox>(form, "interfaceComboBox").SelectedIndex = 1;
 				page.WriteSettings();
 				Assert.Single(answers.Shown);

@@ -20,7 +20,11 @@ namespace Net2MgrBase.Tests
 	/// </summary>
 	public class Tray : ServiceTrayForm<AppSettings, Net2Api, CleanupProgressForm>
 	{
-		public Tray() : base("Net2ServiceMgr", Net2MgrBase.Properties.Resources.intoaccess_grey, () => new MainConfigFormCtrl<AppSettings, Net2Api>())
+		public Tray() : this(Net2MgrBase.Properties.Resources.intoaccess_grey)
+		{
+		}
+
+		public Tray(System.Drawing.Icon icon) : base("Net2ServiceMgr", icon, () => new MainConfigFormCtrl<AppSettings, Net2Api>())
 		{
 		}
 
@@ -85,8 +89,9 @@ namespace Net2MgrBase.Tests
 					Assert.Equal("Beenden", tray.Item("exitMenuItem").Text);
 				}
 				Assert.Equal("de-DE", new AppSettings().D());
-				using (var tray = new Tray())
+				using (var tray = new Tray(null))
 				{
+					Assert.NotNull(Tray.Get<NotifyIcon>(tray, "notifyIcon").Icon);
 					Assert.Equal("de-DE", tray.GetLanguage());
 					tray.SetLanguage("en-US");
 					Assert.Equal("Exit", tray.Item("exitMenuItem").Text);

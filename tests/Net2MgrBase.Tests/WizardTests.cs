@@ -143,16 +143,38 @@ namespace Net2MgrBase.Tests
 				StoreSetup(signedUp: true);
 				tray.StartService();
 				using (var wizard = new Wizard(tray))
-				using (var answers = new DialogAnswers(DialogResult.Yes))
+				using (var answers = new DialogAnswers(DialogResult.No, DialogResult.Cancel, DialogResult.Yes, DialogResult.Yes, DialogResult.OK, DialogResult.Yes))
 				{
 					wizard.Form.Show();
 					wizard.EditMailPrefix();
+					wizard.Click("saveButton");
+					wizard.Click("saveButton");
+					Assert.True(a.ServiceManager.a(), "No and Cancel leave the service running");
+					Assert.Equal("", new AppSettings().k());
 					wizard.Click("saveButton");
 					Assert.Contains(Generic_lang.restartService, answers.All);
 					Assert.False(a.ServiceManager.a(), "stopped for the restart");
 					Pump(() => a.ServiceManager.a(), 5000);
 					Assert.True(a.ServiceManager.a(), "started again");
 					Assert.Equal("[N2]", new AppSettings().k());
+
+					// a restart that cannot start the service gives the wizard back
+					wizard.Form.Controls.OfType<MailSettingsControl>().Single().SetSubjectPrefix("[N3]");
+					wizard.Click("saveButton");
+					a.ServiceManager.Write(new a.ServiceManager.State { Disabled = true });
+					Pump(() => answers.Shown.Count == 5, 5000);
+					Assert.Contains("it is disabled", answers.Shown.Last());
+					Assert.True(wizard.Form.MainMenuStrip.Enabled);
+					Assert.True(Tray.Get<Button>(wizard.Form, "saveButton").Enabled);
+
+					// closing with a change waits for the restart, then closes
+					a.ServiceManager.Write(new a.ServiceManager.State { Running = true });
+					wizard.EditMailPrefix();
+					wizard.Click("closeButton");
+					Assert.True(wizard.Form.Visible, "open while the service restarts");
+					Pump(() => !wizard.Form.Visible, 5000);
+					Assert.True(a.ServiceManager.a(), "started again before closing");
+					Assert.False(wizard.Form.Visible);
 				}
 			}
 		}

@@ -268,6 +268,8 @@ namespace App.MailSettings
 			if(disposing&&components!=null)
 			{
 				components.Dispose();
+				highlightForm.Dispose();
+				filterForm.Dispose();
 			}
 
 			base.Dispose(disposing);

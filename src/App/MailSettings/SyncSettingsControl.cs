@@ -262,6 +262,7 @@ namespace App.MailSettings
             Dialogs.TimeEditorDialog dialog = new Dialogs.TimeEditorDialog(this.GetTimes());
             dialog.Fz = (EventHandler)Delegate.Combine(dialog.Fz, new EventHandler(this.TimeEditor_TimeSelected));
             dialog.ShowDialog();
+            dialog.Dispose();
             if (this.changedHandler != null)
             {
                 this.changedHandler(this, e);

@@ -41,7 +41,7 @@ namespace Net2MgrBase.Constants
 			{
 				if (release >= (int)type)
 				{
-					version = type.ToString().Replace("Net", "").Insert(1, ".");
+					version = string.Join(".", type.ToString().Replace("Net", "").ToCharArray());
 				}
 			}
 			return version;

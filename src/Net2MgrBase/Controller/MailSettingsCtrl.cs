@@ -39,8 +39,9 @@ namespace Net2MgrBase.Controller
         {
             set
             {
-                this.m_panel.SetFilteringEnabled(true);
-                this.m_panel.SetFilterLevel(this.m_settings.h());
+                this.m_panel.SetFilteringEnabled(value);
+                if (value)
+                    this.m_panel.SetFilterLevel(this.m_settings.h());
             }
         }
 
@@ -48,8 +49,9 @@ namespace Net2MgrBase.Controller
         {
             set
             {
-                this.m_panel.SetReportsEnabled(true);
-                this.m_panel.SetReportsState(this.m_settings.I());
+                this.m_panel.SetReportsEnabled(value);
+                if (value)
+                    this.m_panel.SetReportsState(this.m_settings.I());
             }
         }
 
@@ -195,12 +197,12 @@ namespace Net2MgrBase.Controller
 
         public string GetSmtpUserName()
         {
-            return m_panel.GetPassword();
+            return m_panel.GetUserName();
         }
 
         public string GetSmtpPassWord()
         {
-            return m_panel.GetUserName();
+            return m_panel.GetPassword();
         }
 
         public string GetMailFromName()
@@ -222,8 +224,8 @@ namespace Net2MgrBase.Controller
                         string.Format(Generic_lang.bodyTestEmail, appName),
                         m_panel.GetAuthType(),
                         m_panel.GetTenantId(),
-                        m_panel.GetPassword(),
                         m_panel.GetUserName(),
+                        m_panel.GetPassword(),
                         m_panel.GetSmtpHost(),
                         m_panel.GetSmtpPort());
                 }

@@ -226,7 +226,7 @@ namespace Net2MgrBase.Controller
 					MessageBoxIcon.Error);
 			}
 
-			if (mbResult == DialogResult.Yes || !closing)
+			if (mbResult == DialogResult.Yes || (!closing && mbResult == DialogResult.None))
 			{
 				if (!settingsAreConfigured && m_configuredAtStartup)
 				{
@@ -259,6 +259,7 @@ namespace Net2MgrBase.Controller
 						m_logger.Debug("Service is configured, restarting now..");
 						m_configuredAtStartup = true;
 						RestartService(closing);
+						return !closing;
 					}
 					else
 					{
@@ -340,6 +341,11 @@ namespace Net2MgrBase.Controller
 				{
 					CheckCurrentPage();
 				}
+			}
+			catch (Exception ex)
+			{
+				HandleActivityStartStop(this, false);
+				FlexibleMessageBox.Show(ex.Message, Generic_lang.mbErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 			finally
 			{

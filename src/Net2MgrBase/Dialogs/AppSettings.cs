@@ -119,7 +119,7 @@ namespace Dialogs
 			try
 			{
 				Directory.CreateDirectory(Path.GetDirectoryName(SettingsFile));
-				m_loadedText = new JavaScriptSerializer().Serialize(m_values);
+				m_loadedText = new JavaScriptSerializer().Serialize(V);
 				File.WriteAllText(SettingsFile, m_loadedText);
 				m_pending.Clear();
 			}
@@ -179,10 +179,10 @@ namespace Dialogs
 		public void C(string to) { Set(v => v.MailTo = to); }
 		public string E() { return V.MailServerKind; }
 		public void a(string kind) { Set(v => v.MailServerKind = kind); }
-		public string p() { return V.SmtpUserName; }
-		public void f(string userName) { Set(v => v.SmtpUserName = userName); }
-		public string P() { return V.SmtpPassword; }
-		public void F(string password) { Set(v => v.SmtpPassword = password); }
+		public string P() { return V.SmtpUserName; }
+		public void F(string userName) { Set(v => v.SmtpUserName = userName); }
+		public string p() { return V.SmtpPassword; }
+		public void f(string password) { Set(v => v.SmtpPassword = password); }
 		public string K() { return V.TenantId; }
 		public void c(string tenantId) { Set(v => v.TenantId = tenantId); }
 		public string k() { return V.SubjectPrefix; }

@@ -34,12 +34,13 @@ namespace Net2Base.Generic
 				{
 					Button button = new Button { Text = result.ToString(), DialogResult = result, AutoSize = true };
 					buttonPanel.Controls.Add(button);
-					form.AcceptButton = form.AcceptButton ?? button;
+					form.AcceptButton = button;
 					if (result == DialogResult.Cancel || result == DialogResult.No)
 					{
-						form.CancelButton = button;
+						form.CancelButton = form.CancelButton ?? button;
 					}
 				}
+				form.Shown += (sender, e) => ((Button)form.AcceptButton).Focus();
 				form.Controls.Add(label);
 				form.Controls.Add(buttonPanel);
 				if (icon != MessageBoxIcon.None)

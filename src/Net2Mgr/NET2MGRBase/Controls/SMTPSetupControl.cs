@@ -144,22 +144,22 @@ namespace App.MailSettings
 
         public string GetUserName()
         {
-            return this.passwordTextBox.Text;
+            return this.userNameTextBox.Text;
         }
 
         public void SetUserName(string value)
         {
-            this.passwordTextBox.Text = value;
+            this.userNameTextBox.Text = value;
         }
 
         public string GetPassword()
         {
-            return userNameTextBox.Text;
+            return passwordTextBox.Text;
         }
 
         public void SetPassword(string value)
         {
-            userNameTextBox.Text = value;
+            passwordTextBox.Text = value;
         }
 
         public string GetTenantId()
@@ -405,7 +405,7 @@ namespace App.MailSettings
         }
         private void RemoveFilterGroup()
         {
-            foreach (Control control in this.mainPanel.Controls)
+            foreach (Control control in this.contentPanel.Controls)
             {
                 if (control.Name == StringResources.Text99())
                 {
@@ -413,8 +413,13 @@ namespace App.MailSettings
                     break;
                 }
             }
-            this.smtpGroupBox.Location = new System.Drawing.Point(19, 121);
-            this.destinationGroupBox.Location = new System.Drawing.Point(19, 302);
+            filterGroupBox = null;
+            int moveY = 68;
+            smtpGroupBox.Top -= moveY;
+            destinationGroupBox.Top -= moveY;
+            subjectPrefixGroupBox.Top -= moveY;
+            testEmailButton.Top -= moveY;
+            contentPanel.Height -= moveY;
         }
 
         private int ReadSmtpPort()

@@ -683,9 +683,10 @@ namespace App.MailSettings
 							{
 								Log.Info(StringResources.Text374());
 								ConfigureFirewallRule(Settings.u());
-								intoAccessWebServerConfiguratorClient.RestartIntoAccessWebServer();
+								result = intoAccessWebServerConfiguratorClient.RestartIntoAccessWebServer();
 								return result;
 							}
+							result = false;
 						}
 					}
 					else
@@ -768,6 +769,7 @@ namespace App.MailSettings
 			contextMenu.SuspendLayout();
 			SuspendLayout();
 			notifyIcon.ContextMenuStrip = contextMenu;
+			notifyIcon.Icon = Net2MgrBase.Properties.Resources.intoaccess_grey;
 			notifyIcon.Text = StringResources.Text381();
 			notifyIcon.Visible = true;
 			contextMenu.Items.AddRange(new ToolStripItem[8] { languageMenuItem, languageSeparator, configureMenuItem, configureSeparator, startServiceMenuItem, stopServiceMenuItem, exitSeparator, exitMenuItem });

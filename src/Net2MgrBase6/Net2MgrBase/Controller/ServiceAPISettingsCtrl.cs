@@ -179,7 +179,7 @@ namespace Net2MgrBase.Controller
             switch (apiInterface)
             {
                 case ServiceAPIInterfaceType.HTTP:
-                    address = string.Format(@"https://localhost:{0}/", port);
+                    address = string.Format(@"http://localhost:{0}/", port);
                     break;
 
                 case ServiceAPIInterfaceType.HTTPS:

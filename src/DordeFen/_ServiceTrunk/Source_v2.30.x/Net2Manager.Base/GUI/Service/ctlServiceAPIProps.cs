@@ -191,6 +191,7 @@ namespace App.MailSettings
             {
                 CertFile = fileDlg.FileName;
             }
+            fileDlg.Dispose();
         }
 
         public EventHandler CertificateCheckRequested;
