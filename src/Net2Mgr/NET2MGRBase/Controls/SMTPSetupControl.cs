@@ -16,6 +16,7 @@ namespace App.MailSettings
         private const int FilterLevelAll = 7;
         private const int SmtpPortPlain = 25;
         private const int SmtpPortSubmission = 587;
+        private const int FilterGroupShift = 68;
 
         private System.EventHandler changed;
         private System.Windows.Forms.GroupBox filterGroupBox;
@@ -373,7 +374,7 @@ namespace App.MailSettings
         {
             if (filterGroupBox == null)
             {
-                int moveY = 68;
+                int moveY = FilterGroupShift;
                 smtpGroupBox.Top += moveY;
                 destinationGroupBox.Top += moveY;
                 subjectPrefixGroupBox.Top += moveY;
@@ -414,7 +415,7 @@ namespace App.MailSettings
                 }
             }
             filterGroupBox = null;
-            int moveY = 68;
+            int moveY = FilterGroupShift;
             smtpGroupBox.Top -= moveY;
             destinationGroupBox.Top -= moveY;
             subjectPrefixGroupBox.Top -= moveY;
