@@ -86,16 +86,16 @@ namespace Net2MgrBase.WebServerConfiguratorClient
 			}
 			PipeParamsContainer configuration = new PipeParamsContainer
 			{
-				Net2Address = m_settings.M(),
-				Net2Port = m_settings.N(),
-				Net2OperatorId = m_settings.n(),
-				Net2Password = m_settings.o(),
-				UseMail = m_settings.G(),
-				SmtpHost = m_settings.i(),
-				SmtpPort = m_settings.L(),
-				SendMailTo = m_settings.j(),
-				SendMailFrom = m_settings.J(),
-				MailProvider = m_settings.E()
+				Net2Address = m_settings.GetNet2Address(),
+				Net2Port = m_settings.GetNet2Port(),
+				Net2OperatorId = m_settings.GetNet2OperatorId(),
+				Net2Password = m_settings.GetNet2Password(),
+				UseMail = m_settings.GetUseMail(),
+				SmtpHost = m_settings.GetSmtpHost(),
+				SmtpPort = m_settings.GetSmtpPort(),
+				SendMailTo = m_settings.GetMailTo(),
+				SendMailFrom = m_settings.GetMailFrom(),
+				MailProvider = m_settings.GetMailServerKind()
 			};
 			File.WriteAllText(IntoAccessWebServerStub.File(IntoAccessWebServerStub.ConfigurationFile), new JavaScriptSerializer().Serialize(configuration));
 			return true;
@@ -112,25 +112,25 @@ namespace Net2MgrBase.WebServerConfiguratorClient
 			{
 				return false;
 			}
-			m_settings.M(configuration.Net2Address);
-			m_settings.N(configuration.Net2Port);
-			m_settings.n(configuration.Net2OperatorId);
-			m_settings.o(configuration.Net2Password);
-			m_settings.B(configuration.UseMail);
-			m_settings.B(configuration.SmtpHost);
-			m_settings.C(configuration.SmtpPort);
-			m_settings.C(configuration.SendMailTo);
-			m_settings.b(configuration.SendMailFrom);
-			m_settings.a(configuration.MailProvider);
-			m_settings.X();
+			m_settings.SetNet2Address(configuration.Net2Address);
+			m_settings.SetNet2Port(configuration.Net2Port);
+			m_settings.SetNet2OperatorId(configuration.Net2OperatorId);
+			m_settings.SetNet2Password(configuration.Net2Password);
+			m_settings.SetUseMail(configuration.UseMail);
+			m_settings.SetSmtpHost(configuration.SmtpHost);
+			m_settings.SetSmtpPort(configuration.SmtpPort);
+			m_settings.SetMailTo(configuration.SendMailTo);
+			m_settings.SetMailFrom(configuration.SendMailFrom);
+			m_settings.SetMailServerKind(configuration.MailProvider);
+			m_settings.SaveNow();
 			return true;
 		}
 
 		public void CheckIntoAccessWebServerLocationAndPort()
 		{
 			string portFile = IntoAccessWebServerStub.File(IntoAccessWebServerStub.PortFile);
-			m_settings.u(Path.GetFullPath(IntoAccessWebServerStub.File(IntoAccessWebServerStub.ServerFile)));
-			m_settings.v(File.Exists(portFile) ? int.Parse(File.ReadAllText(portFile).Trim()) : IntoAccessWebServerStub.DefaultPort);
+			m_settings.SetWebServerPath(Path.GetFullPath(IntoAccessWebServerStub.File(IntoAccessWebServerStub.ServerFile)));
+			m_settings.SetWebServerPort(File.Exists(portFile) ? int.Parse(File.ReadAllText(portFile).Trim()) : IntoAccessWebServerStub.DefaultPort);
 		}
 
 		public bool RestartIntoAccessWebServer()

@@ -43,7 +43,7 @@ namespace Net2MgrBase.Tests
 				var page = new LicenceHandlerCtrl<AppSettings>(form, settings, tray, new ToolTip());
 				page.Init();
 				LicenceView view = form.Controls.OfType<LicenceView>().Single();
-				Assert.Equal(settings.e(), Tray.Get<Label>(view, "LblVersion").Text);
+				Assert.Equal(settings.GetApplicationVersion(), Tray.Get<Label>(view, "LblVersion").Text);
 				Assert.Equal(Generic_lang.notLicenced, Tray.Get<Label>(view, "LblLicenceStatus").Text);
 				Assert.True(Tray.Get<RadioButton>(view, "RBctlUltimLicence").Enabled);
 				Assert.Equal(settings.a(settings.B()), Tray.Get<TextBox>(view, "TxtLicenceHashValue").Text);
@@ -81,26 +81,26 @@ namespace Net2MgrBase.Tests
 			using (var folder = new TestFolder())
 			{
 				var open = new AppSettings();
-				Assert.False(open.R());
+				Assert.False(open.IsConfiguredSuccessfully());
 				Assert.Equal(LicenceKind.Unlicensed, open.B());
-				open.A("de-DE");
+				open.SetLanguage("de-DE");
 
 				var wizard = new AppSettings();
-				wizard.B("mail.example.org");
-				wizard.C(587);
-				wizard.F("mailer");
-				wizard.f("secret");
+				wizard.SetSmtpHost("mail.example.org");
+				wizard.SetSmtpPort(587);
+				wizard.SetSmtpUserName("mailer");
+				wizard.SetSmtpPassword("secret");
 				wizard.WriteConfiguredSuccessfully(true);
 				wizard.SaveNow();
 				open.SaveNow();
 
 				var again = new AppSettings();
-				Assert.Equal("de-DE", again.D());
-				Assert.Equal("mail.example.org", again.i());
-				Assert.Equal(587, again.L());
-				Assert.Equal("mailer", again.P());
-				Assert.Equal("secret", again.p());
-				Assert.True(open.R());
+				Assert.Equal("de-DE", again.GetLanguage());
+				Assert.Equal("mail.example.org", again.GetSmtpHost());
+				Assert.Equal(587, again.GetSmtpPort());
+				Assert.Equal("mailer", again.GetSmtpUserName());
+				Assert.Equal("secret", again.GetSmtpPassword());
+				Assert.True(open.IsConfiguredSuccessfully());
 
 				AppSettings.SettingsFile = Path.Combine(folder.File("settings.json"), "in-a-file");
 				Assert.Throws<SettingsSaveException>(() => again.SaveNow());

@@ -77,7 +77,7 @@ namespace Net2MgrBase.Tests
 				page.WriteSettings();
 				Assert.False(page.IsChanged());
 				Assert.Equal(new object[] { true, "mail.example.org", 587, "bob", "secret", true, 1, true, 0 },
-					new object[] { settings.G(), settings.i(), settings.L(), settings.P(), settings.p(), settings.g(), settings.h(), settings.H(), settings.I() });
+					new object[] { settings.GetUseMail(), settings.GetSmtpHost(), settings.GetSmtpPort(), settings.GetSmtpUserName(), settings.GetSmtpPassword(), settings.GetMailFiltering(), settings.GetMailFilterLevel(), settings.GetMailReports(), settings.GetMailReportState() });
 				Assert.Equal("bob", page.GetSmtpUserName());
 
 				// a manager turning filters and reports off again takes the group away and moves the boxes back
@@ -151,11 +151,11 @@ namespace Net2MgrBase.Tests
 				{
 					EnsureEntryAssembly(folder.Path);
 					AppSettings settings = new AppSettings();
-					settings.B(true);
-					settings.B("127.0.0.1");
-					settings.b("n2@example.org");
-					settings.C("admin@example.org");
-					settings.D("[N2] ");
+					settings.SetUseMail(true);
+					settings.SetSmtpHost("127.0.0.1");
+					settings.SetMailFrom("n2@example.org");
+					settings.SetMailTo("admin@example.org");
+					settings.SetSubjectPrefix("[N2] ");
 					MailSettingsCtrl<AppSettings> page = new MailSettingsCtrl<AppSettings>(form, settings, new ToolTip());
 					form.Show();
 					page.Activate();

@@ -131,10 +131,10 @@ namespace Net2MgrBase.Tests
 
 					wizard.Page.WriteSettings();
 					Assert.False(wizard.Page.IsChanged());
-					Assert.Equal("localhost", wizard.Settings.M());
-					Assert.Equal(1, wizard.Settings.n());
+					Assert.Equal("localhost", wizard.Settings.GetNet2Address());
+					Assert.Equal(1, wizard.Settings.GetNet2OperatorId());
 					Assert.Equal("System engineer", wizard.Settings.GetOperatorName());
-					Assert.Equal("net2", wizard.Settings.o());
+					Assert.Equal("net2", wizard.Settings.GetNet2Password());
 					Assert.True(wizard.Settings.IsSignedUp());
 					wizard.Settings.SaveNow();
 				}

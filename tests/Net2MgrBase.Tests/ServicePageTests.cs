@@ -112,11 +112,11 @@ namespace Net2MgrBase.Tests
 			using (var answers = new DialogAnswers())
 			{
 				var settings = new AppSettings();
-				settings.M("net2.local");
-				settings.o("secret");
-				settings.C("to@example.org");
+				settings.SetNet2Address("net2.local");
+				settings.SetNet2Password("secret");
+				settings.SetMailTo("to@example.org");
 				settings.WriteConfiguredSuccessfully(true);
-				settings.X();
+				settings.SaveNow();
 				var tray = new Tray();
 				tray.SetIntoAccessServerUsed(true);
 				using (tray)
@@ -158,7 +158,7 @@ namespace Net2MgrBase.Tests
 					File.WriteAllText(configuration, File.ReadAllText(configuration).Replace("net2.local", "elsewhere"));
 					using (var opened = new Wizard(tray, true, true))
 					{
-						Assert.Equal("elsewhere", opened.Settings.M());
+						Assert.Equal("elsewhere", opened.Settings.GetNet2Address());
 					}
 				}
 			}

@@ -88,7 +88,7 @@ namespace Net2MgrBase.Tests
 					tray.Item("secondLanguageMenuItem").PerformClick();
 					Assert.Equal("Beenden", tray.Item("exitMenuItem").Text);
 				}
-				Assert.Equal("de-DE", new AppSettings().D());
+				Assert.Equal("de-DE", new AppSettings().GetLanguage());
 				using (var tray = new Tray(null))
 				{
 					Assert.NotNull(Tray.Get<NotifyIcon>(tray, "notifyIcon").Icon);

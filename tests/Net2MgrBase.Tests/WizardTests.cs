@@ -40,7 +40,7 @@ namespace Net2MgrBase.Tests
 		{
 			var settings = new AppSettings();
 			settings.SetSignedUp(signedUp);
-			settings.M("localhost");
+			settings.SetNet2Address("localhost");
 			settings.SetOperatorName("System engineer");
 			settings.A(a.LicenceKind.Basic);
 			settings.SaveNow();
@@ -80,7 +80,7 @@ namespace Net2MgrBase.Tests
 
 					wizard.Click("aboutMenuItem");
 					CleanupProgressForm about = Application.OpenForms.OfType<CleanupProgressForm>().Last();
-					Assert.Equal(new AppSettings().e(), Tray.Get<Label>(about, "serviceVersionLabel").Text);
+					Assert.Equal(new AppSettings().GetApplicationVersion(), Tray.Get<Label>(about, "serviceVersionLabel").Text);
 				}
 			}
 		}
@@ -99,7 +99,7 @@ namespace Net2MgrBase.Tests
 					wizard.Click("saveButton");
 				}
 				Assert.Equal(a.LicenceKind.Professional, new AppSettings().B());
-				Assert.True(new AppSettings().R());
+				Assert.True(new AppSettings().IsConfiguredSuccessfully());
 
 				StoreSetup(signedUp: false);
 				using (var wizard = new Wizard(tray))
@@ -107,7 +107,7 @@ namespace Net2MgrBase.Tests
 					wizard.Form.Show();
 					wizard.Click("saveSettingsMenuItem");
 				}
-				Assert.False(new AppSettings().R());
+				Assert.False(new AppSettings().IsConfiguredSuccessfully());
 			}
 		}
 
@@ -128,7 +128,7 @@ namespace Net2MgrBase.Tests
 						wizard.Click("closeButton");
 						Assert.Contains(Generic_lang.saveFirst, answers.All);
 						Assert.Equal(answer == DialogResult.Cancel, wizard.Form.Visible);
-						Assert.Equal(answer == DialogResult.Yes, new AppSettings().k() == "[N2]");
+						Assert.Equal(answer == DialogResult.Yes, new AppSettings().GetSubjectPrefix() == "[N2]");
 					}
 				}
 			}
@@ -150,13 +150,13 @@ namespace Net2MgrBase.Tests
 					wizard.Click("saveButton");
 					wizard.Click("saveButton");
 					Assert.True(a.ServiceManager.a(), "No and Cancel leave the service running");
-					Assert.Equal("", new AppSettings().k());
+					Assert.Equal("", new AppSettings().GetSubjectPrefix());
 					wizard.Click("saveButton");
 					Assert.Contains(Generic_lang.restartService, answers.All);
 					Assert.False(a.ServiceManager.a(), "stopped for the restart");
 					Pump(() => a.ServiceManager.a(), 5000);
 					Assert.True(a.ServiceManager.a(), "started again");
-					Assert.Equal("[N2]", new AppSettings().k());
+					Assert.Equal("[N2]", new AppSettings().GetSubjectPrefix());
 
 					// a restart that cannot start the service gives the wizard back
 					wizard.Form.Controls.OfType<MailSettingsControl>().Single().SetSubjectPrefix("[N3]");

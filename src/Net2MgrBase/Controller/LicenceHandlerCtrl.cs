@@ -77,7 +77,7 @@ namespace Net2MgrBase.Controller
         {
             m_panel.SetLicenceType(m_settings.B());
             m_panel.SetIdentifier(m_settings.a(m_settings.B()));
-            m_panel.SetVersionText(m_settings.e());
+            m_panel.SetVersionText(m_settings.GetApplicationVersion());
             List<LicenceKind> licenceModeManuals = m_settings.F();
             if (licenceModeManuals.Contains(LicenceKind.Demo))
             {
@@ -121,13 +121,13 @@ namespace Net2MgrBase.Controller
         {
             WriteSettings();
             CheckValidation(false, false);
-            m_settings.X();
+            m_settings.SaveNow();
         }
 
         private void HandleLicenceFileValidation(object sender, EventArgs e)
         {
             CheckValidation(false, true);
-            m_settings.X();
+            m_settings.SaveNow();
         }
 
         private void HandleLicenceTypeChange(object sender, EventArgs e)

@@ -50,7 +50,7 @@ namespace Net2MgrBase.Controller
         }
 
         protected virtual string GetLogFileName() {
-            return GetLogFileName(this.m_settings.d());
+            return GetLogFileName(this.m_settings.GetCompanyName());
         }
 
         protected string GetLogFileName(string companyName)

@@ -41,7 +41,7 @@ namespace Net2MgrBase.Controller
             {
                 this.m_panel.SetFilteringEnabled(value);
                 if (value)
-                    this.m_panel.SetFilterLevel(this.m_settings.h());
+                    this.m_panel.SetFilterLevel(this.m_settings.GetMailFilterLevel());
             }
         }
 
@@ -51,7 +51,7 @@ namespace Net2MgrBase.Controller
             {
                 this.m_panel.SetReportsEnabled(value);
                 if (value)
-                    this.m_panel.SetReportsState(this.m_settings.I());
+                    this.m_panel.SetReportsState(this.m_settings.GetMailReportState());
             }
         }
 
@@ -62,15 +62,15 @@ namespace Net2MgrBase.Controller
         {
             m_settings = settings;
             m_panel = new MailSettingsControl(tooltip);
-            m_panel.SetAuthType(m_settings.E());
-            m_panel.SetSmtpPort(m_settings.L()); // smtp port
-            m_panel.SetSmtpHost(m_settings.i());
-            m_panel.SetMailFrom(m_settings.J());
-            m_panel.SetMailTo(m_settings.j());
-            m_panel.SetUserName(m_settings.P());
-            m_panel.SetPassword(m_settings.p());
-            m_panel.SetTenantId(m_settings.K());
-            m_panel.SetSubjectPrefix(m_settings.k());
+            m_panel.SetAuthType(m_settings.GetMailServerKind());
+            m_panel.SetSmtpPort(m_settings.GetSmtpPort()); // smtp port
+            m_panel.SetSmtpHost(m_settings.GetSmtpHost());
+            m_panel.SetMailFrom(m_settings.GetMailFrom());
+            m_panel.SetMailTo(m_settings.GetMailTo());
+            m_panel.SetUserName(m_settings.GetSmtpUserName());
+            m_panel.SetPassword(m_settings.GetSmtpPassword());
+            m_panel.SetTenantId(m_settings.GetTenantId());
+            m_panel.SetSubjectPrefix(m_settings.GetSubjectPrefix());
             m_panel.AddChanged(new EventHandler(HandleSomeCHanged));
             m_panel.TestEmailRequested += new System.EventHandler(this.SendTestEmail);
             if ( m_mailIsMandatory  )
@@ -79,8 +79,8 @@ namespace Net2MgrBase.Controller
                 m_useMail = true;
             }
             else {
-                m_panel.SetUseMail(m_settings.G());
-                m_useMail = m_settings.G();
+                m_panel.SetUseMail(m_settings.GetUseMail());
+                m_useMail = m_settings.GetUseMail();
 
             }
             baseForm.Controls.Add(m_panel);
@@ -144,26 +144,26 @@ namespace Net2MgrBase.Controller
 
         public bool IsChanged()
         {
-            bool retVal = m_panel.GetUseMail() != m_settings.G() ||
-                          !m_panel.GetSmtpHost().Equals(m_settings.i()) ||
-                          m_panel.GetSmtpPort() != m_settings.L() ||
-                          !m_panel.GetMailFrom().Equals(m_settings.J()) ||
-                          !m_panel.GetAuthType().Equals(m_settings.E()) ||
-                          !m_panel.GetMailTo().Equals(m_settings.j()) ||
-                          !m_panel.GetSubjectPrefix().Equals(m_settings.k()) ||
-                          !m_panel.GetUserName().Equals(m_settings.P()) ||
-                          !m_panel.GetPassword().Equals(m_settings.p()) ||
-                          !m_panel.GetTenantId().Equals(m_settings.K());
+            bool retVal = m_panel.GetUseMail() != m_settings.GetUseMail() ||
+                          !m_panel.GetSmtpHost().Equals(m_settings.GetSmtpHost()) ||
+                          m_panel.GetSmtpPort() != m_settings.GetSmtpPort() ||
+                          !m_panel.GetMailFrom().Equals(m_settings.GetMailFrom()) ||
+                          !m_panel.GetAuthType().Equals(m_settings.GetMailServerKind()) ||
+                          !m_panel.GetMailTo().Equals(m_settings.GetMailTo()) ||
+                          !m_panel.GetSubjectPrefix().Equals(m_settings.GetSubjectPrefix()) ||
+                          !m_panel.GetUserName().Equals(m_settings.GetSmtpUserName()) ||
+                          !m_panel.GetPassword().Equals(m_settings.GetSmtpPassword()) ||
+                          !m_panel.GetTenantId().Equals(m_settings.GetTenantId());
 
             if (m_panel.IsFilteringEnabled())
             {
-                retVal = retVal || m_settings.g() != m_panel.IsFilteringEnabled() || 
-                                   m_settings.h() != m_panel.GetFilterLevel();
+                retVal = retVal || m_settings.GetMailFiltering() != m_panel.IsFilteringEnabled() || 
+                                   m_settings.GetMailFilterLevel() != m_panel.GetFilterLevel();
             }
             if (m_panel.IsReportsEnabled())
             {
-                retVal = retVal || m_settings.H() != m_panel.IsReportsEnabled() ||
-                                   m_settings.I() != m_panel.GetReportsState();
+                retVal = retVal || m_settings.GetMailReports() != m_panel.IsReportsEnabled() ||
+                                   m_settings.GetMailReportState() != m_panel.GetReportsState();
             }
             m_logger.DebugFormat("IsChanged() -> {0}.", retVal);
             return retVal;
@@ -171,21 +171,21 @@ namespace Net2MgrBase.Controller
 
         public void WriteSettings()
         {
-            m_settings.B(m_panel.GetUseMail());
-            m_settings.B(m_panel.GetSmtpHost());
-            m_settings.C(m_panel.GetSmtpPort());
-            m_settings.F(m_panel.GetUserName());
-            m_settings.f(m_panel.GetPassword());
-            m_settings.b(m_panel.GetMailFrom());
-            m_settings.a(m_panel.GetAuthType());
-            m_settings.C(m_panel.GetMailTo());
-            m_settings.c(m_panel.GetTenantId());
-            m_settings.D(m_panel.GetSubjectPrefix());
+            m_settings.SetUseMail(m_panel.GetUseMail());
+            m_settings.SetSmtpHost(m_panel.GetSmtpHost());
+            m_settings.SetSmtpPort(m_panel.GetSmtpPort());
+            m_settings.SetSmtpUserName(m_panel.GetUserName());
+            m_settings.SetSmtpPassword(m_panel.GetPassword());
+            m_settings.SetMailFrom(m_panel.GetMailFrom());
+            m_settings.SetMailServerKind(m_panel.GetAuthType());
+            m_settings.SetMailTo(m_panel.GetMailTo());
+            m_settings.SetTenantId(m_panel.GetTenantId());
+            m_settings.SetSubjectPrefix(m_panel.GetSubjectPrefix());
 
-            m_settings.C(m_panel.IsReportsEnabled());
-            m_settings.b(m_panel.IsFilteringEnabled());
-            m_settings.B(m_panel.GetFilterLevel());
-            m_settings.b(m_panel.GetReportsState());
+            m_settings.SetMailReports(m_panel.IsReportsEnabled());
+            m_settings.SetMailFiltering(m_panel.IsFilteringEnabled());
+            m_settings.SetMailFilterLevel(m_panel.GetFilterLevel());
+            m_settings.SetMailReportState(m_panel.GetReportsState());
 
             m_logger.DebugFormat("WriteSettings() use mail: {0}.", m_panel.GetUseMail());
         }

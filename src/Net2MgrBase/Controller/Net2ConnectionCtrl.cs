@@ -52,12 +52,12 @@ namespace Net2MgrBase.Controller
 
 		public void Init()
 		{
-			m_panel.Host = m_settings.M();
+			m_panel.Host = m_settings.GetNet2Address();
 			m_panel.AllowSelfSignedCert = m_settings.AllowSelfSignedCert;
 			m_panel.UserName = m_settings.GetOperatorName();
-			m_panel.Password = m_settings.o();
-			m_operatorId = m_settings.n();
-			if (m_settings.r())
+			m_panel.Password = m_settings.GetNet2Password();
+			m_operatorId = m_settings.GetNet2OperatorId();
+			if (m_settings.IsSignedUp())
 			{
 				m_signedUpWith = PanelValues();
 				m_panel.SetConnectedState();
@@ -96,7 +96,7 @@ namespace Net2MgrBase.Controller
 			OnActivityStartStop?.Invoke(this, true);
 			try
 			{
-				Version version = m_net2.Connect(m_panel.Host.Trim(), m_settings.N(), m_panel.AllowSelfSignedCert);
+				Version version = m_net2.Connect(m_panel.Host.Trim(), m_settings.GetNet2Port(), m_panel.AllowSelfSignedCert);
 				m_logger.DebugFormat("Connected to Net2 host {0}, server version {1}.", m_panel.Host, version);
 				if (IsCompatible(version))
 				{
@@ -208,11 +208,11 @@ namespace Net2MgrBase.Controller
 
 		public bool IsChanged()
 		{
-			bool retVal = m_panel.Host != m_settings.M() ||
+			bool retVal = m_panel.Host != m_settings.GetNet2Address() ||
 						  m_panel.AllowSelfSignedCert != m_settings.AllowSelfSignedCert ||
 						  m_panel.UserName != m_settings.GetOperatorName() ||
-						  m_panel.Password != m_settings.o() ||
-						  m_operatorId != m_settings.n() ||
+						  m_panel.Password != m_settings.GetNet2Password() ||
+						  m_operatorId != m_settings.GetNet2OperatorId() ||
 						  IsValid() != m_settings.IsSignedUp();
 			m_logger.DebugFormat("IsChanged() -> {0}.", retVal);
 			return retVal;
@@ -220,11 +220,11 @@ namespace Net2MgrBase.Controller
 
 		public void WriteSettings()
 		{
-			m_settings.M(m_panel.Host);
+			m_settings.SetNet2Address(m_panel.Host);
 			m_settings.AllowSelfSignedCert = m_panel.AllowSelfSignedCert;
-			m_settings.n(m_operatorId);
+			m_settings.SetNet2OperatorId(m_operatorId);
 			m_settings.SetOperatorName(m_panel.UserName);
-			m_settings.o(m_panel.Password);
+			m_settings.SetNet2Password(m_panel.Password);
 			m_settings.SetSignedUp(IsValid());
 			m_logger.DebugFormat("WriteSettings() signed up: {0}.", IsValid());
 		}

@@ -129,27 +129,18 @@ namespace Dialogs
 			}
 		}
 
-		/// <summary>
-		/// Saves the settings.
-		/// </summary>
-		public void X()
-		{
-			SaveNow();
-		}
-
 		// --- application
 		public string GetApplicationName() { return AppIdentity.GetApplicationName(); }
-		public string GetApplicationVersion() { return e(); }
 		/// <summary>The service's version.</summary>
-		public string e() { return typeof(AppSettings).Assembly.GetName().Version.ToString(); }
+		public string GetApplicationVersion() { return typeof(AppSettings).Assembly.GetName().Version.ToString(); }
 		/// <summary>The company name; the service's log location hangs on it.</summary>
-		public string d() { return AppIdentity.CompanyName; }
+		public string GetCompanyName() { return AppIdentity.CompanyName; }
 		public bool ServiceAutostart { get { return V.ServiceAutostart; } set { Set(v => v.ServiceAutostart = value); } }
 
 		// --- language
-		public string D() { return V.Language; }
-		public void A(string language) { Set(v => v.Language = language); }
-		public static string Language { get { return new AppSettings().D(); } }
+		public string GetLanguage() { return V.Language; }
+		public void SetLanguage(string language) { Set(v => v.Language = language); }
+		public static string Language { get { return new AppSettings().GetLanguage(); } }
 
 		// --- licence
 		/// <summary>The chosen licence kind.</summary>
@@ -167,57 +158,56 @@ namespace Dialogs
 		public static string W() { return Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), Localization.StringResources.Text45()); }
 
 		// --- mail
-		public bool G() { return V.UseMail; }
-		public void B(bool useMail) { Set(v => v.UseMail = useMail); }
-		public string i() { return V.SmtpHost; }
-		public void B(string host) { Set(v => v.SmtpHost = host); }
-		public int L() { return V.SmtpPort; }
-		public void C(int port) { Set(v => v.SmtpPort = port); }
-		public string J() { return V.MailFrom; }
-		public void b(string from) { Set(v => v.MailFrom = from); }
-		public string j() { return V.MailTo; }
-		public void C(string to) { Set(v => v.MailTo = to); }
-		public string E() { return V.MailServerKind; }
-		public void a(string kind) { Set(v => v.MailServerKind = kind); }
-		public string P() { return V.SmtpUserName; }
-		public void F(string userName) { Set(v => v.SmtpUserName = userName); }
-		public string p() { return V.SmtpPassword; }
-		public void f(string password) { Set(v => v.SmtpPassword = password); }
-		public string K() { return V.TenantId; }
-		public void c(string tenantId) { Set(v => v.TenantId = tenantId); }
-		public string k() { return V.SubjectPrefix; }
-		public void D(string prefix) { Set(v => v.SubjectPrefix = prefix); }
-		public bool g() { return V.MailFiltering; }
-		public void b(bool filtering) { Set(v => v.MailFiltering = filtering); }
-		public int h() { return V.MailFilterLevel; }
-		public void B(int level) { Set(v => v.MailFilterLevel = level); }
-		public bool H() { return V.MailReports; }
-		public void C(bool reports) { Set(v => v.MailReports = reports); }
-		public int I() { return V.MailReportState; }
-		public void b(int state) { Set(v => v.MailReportState = state); }
+		public bool GetUseMail() { return V.UseMail; }
+		public void SetUseMail(bool useMail) { Set(v => v.UseMail = useMail); }
+		public string GetSmtpHost() { return V.SmtpHost; }
+		public void SetSmtpHost(string host) { Set(v => v.SmtpHost = host); }
+		public int GetSmtpPort() { return V.SmtpPort; }
+		public void SetSmtpPort(int port) { Set(v => v.SmtpPort = port); }
+		public string GetMailFrom() { return V.MailFrom; }
+		public void SetMailFrom(string from) { Set(v => v.MailFrom = from); }
+		public string GetMailTo() { return V.MailTo; }
+		public void SetMailTo(string to) { Set(v => v.MailTo = to); }
+		public string GetMailServerKind() { return V.MailServerKind; }
+		public void SetMailServerKind(string kind) { Set(v => v.MailServerKind = kind); }
+		public string GetSmtpUserName() { return V.SmtpUserName; }
+		public void SetSmtpUserName(string userName) { Set(v => v.SmtpUserName = userName); }
+		public string GetSmtpPassword() { return V.SmtpPassword; }
+		public void SetSmtpPassword(string password) { Set(v => v.SmtpPassword = password); }
+		public string GetTenantId() { return V.TenantId; }
+		public void SetTenantId(string tenantId) { Set(v => v.TenantId = tenantId); }
+		public string GetSubjectPrefix() { return V.SubjectPrefix; }
+		public void SetSubjectPrefix(string prefix) { Set(v => v.SubjectPrefix = prefix); }
+		public bool GetMailFiltering() { return V.MailFiltering; }
+		public void SetMailFiltering(bool filtering) { Set(v => v.MailFiltering = filtering); }
+		public int GetMailFilterLevel() { return V.MailFilterLevel; }
+		public void SetMailFilterLevel(int level) { Set(v => v.MailFilterLevel = level); }
+		public bool GetMailReports() { return V.MailReports; }
+		public void SetMailReports(bool reports) { Set(v => v.MailReports = reports); }
+		public int GetMailReportState() { return V.MailReportState; }
+		public void SetMailReportState(int state) { Set(v => v.MailReportState = state); }
 
 		// --- Net2 and web server
-		public string M() { return V.Net2Address; }
-		public void M(string address) { Set(v => v.Net2Address = address); }
-		public int N() { return V.Net2Port; }
-		public void N(int port) { Set(v => v.Net2Port = port); }
-		public int n() { return V.Net2OperatorId; }
-		public void n(int operatorId) { Set(v => v.Net2OperatorId = operatorId); }
+		public string GetNet2Address() { return V.Net2Address; }
+		public void SetNet2Address(string address) { Set(v => v.Net2Address = address); }
+		public int GetNet2Port() { return V.Net2Port; }
+		public void SetNet2Port(int port) { Set(v => v.Net2Port = port); }
+		public int GetNet2OperatorId() { return V.Net2OperatorId; }
+		public void SetNet2OperatorId(int operatorId) { Set(v => v.Net2OperatorId = operatorId); }
 		public string GetOperatorName() { return V.Net2OperatorName; }
 		public void SetOperatorName(string name) { Set(v => v.Net2OperatorName = name); }
-		public string o() { return V.Net2Password; }
-		public void o(string password) { Set(v => v.Net2Password = password); }
+		public string GetNet2Password() { return V.Net2Password; }
+		public void SetNet2Password(string password) { Set(v => v.Net2Password = password); }
 		public bool AllowSelfSignedCert { get { return V.Net2AllowSelfSignedCert; } set { Set(v => v.Net2AllowSelfSignedCert = value); } }
+		/// <summary>Whether the Net2 connection is set up.</summary>
 		public bool IsSignedUp() { return V.Net2SignedUp; }
 		public void SetSignedUp(bool signedUp) { Set(v => v.Net2SignedUp = signedUp); }
-		/// <summary>Whether the Net2 connection is set up.</summary>
-		public bool r() { return IsSignedUp(); }
 		/// <summary>Whether the settings were saved as configured.</summary>
-		public bool R() { return V.ConfiguredSuccessfully; }
+		public bool IsConfiguredSuccessfully() { return V.ConfiguredSuccessfully; }
 		public void WriteConfiguredSuccessfully(bool configured) { Set(v => v.ConfiguredSuccessfully = configured); }
-		public string u() { return V.WebServerPath; }
-		public void u(string path) { Set(v => v.WebServerPath = path); }
-		public int v() { return V.WebServerPort; }
-		public void v(int port) { Set(v => v.WebServerPort = port); }
+		public string GetWebServerPath() { return V.WebServerPath; }
+		public void SetWebServerPath(string path) { Set(v => v.WebServerPath = path); }
+		public int GetWebServerPort() { return V.WebServerPort; }
+		public void SetWebServerPort(int port) { Set(v => v.WebServerPort = port); }
 	}
 }

@@ -133,7 +133,7 @@ namespace App.MailSettings
 		public void SetLanguage(string value)
 		{
 			language = value;
-			Settings.A(value);
+			Settings.SetLanguage(value);
 			CultureInfo cultureInfo = new CultureInfo(language);
 			Thread.CurrentThread.CurrentUICulture = cultureInfo;
 			Thread.CurrentThread.CurrentCulture = new CultureInfo(language);
@@ -148,7 +148,7 @@ namespace App.MailSettings
 			exitMenuItem.Text = Generic_lang.exit;
 			Text = Generic_lang.settingsManager;
 			languageMenuItem.Text = Generic_lang.languageSettings;
-			if (Settings.R())
+			if (Settings.IsConfiguredSuccessfully())
 			{
 				configureMenuItem.Text = Generic_lang.configure;
 			}
@@ -214,13 +214,13 @@ namespace App.MailSettings
 				}
 			}
 			Settings = new TSettings();
-			if (string.IsNullOrEmpty(Settings.D()))
+			if (string.IsNullOrEmpty(Settings.GetLanguage()))
 			{
 				SetLanguage(OptionResolver.A(availableLanguages, StringResources.Text349()));
 			}
 			else
 			{
-				SetLanguage(Settings.D());
+				SetLanguage(Settings.GetLanguage());
 			}
 			Log.DebugFormat(StringResources.Text355(), GetLanguage());
 			configFormFactory = factory;
@@ -319,7 +319,7 @@ namespace App.MailSettings
 			form.Icon = runningIcon;
 			form.SetProgressMode(false);
 			form.SetMessageVisible(true);
-			form.SetServiceVersion(Settings.e());
+			form.SetServiceVersion(Settings.GetApplicationVersion());
 			form.SetAppVersion(GetExecutableVersion());
 			form.SetBusyState(true);
 			form.SetTitleText(title);
@@ -345,7 +345,7 @@ namespace App.MailSettings
 
 		private void UpdateMenuState()
 		{
-			if ((Settings.r() && Settings.R() && IsWebServerReady() && (licensed || IsTrialLicence())) || IsServiceRunning())
+			if ((Settings.IsSignedUp() && Settings.IsConfiguredSuccessfully() && IsWebServerReady() && (licensed || IsTrialLicence())) || IsServiceRunning())
 			{
 				if (IsServiceRunning())
 				{
@@ -404,7 +404,7 @@ namespace App.MailSettings
 				DialogResult dialogResult = configForm.ShowDialog();
 				configDialogOpen = false;
 				notifyIcon.Icon = (IsServiceRunning() ? runningIcon : stoppedIcon);
-				if (Settings.R())
+				if (Settings.IsConfiguredSuccessfully())
 				{
 					configureMenuItem.Text = Generic_lang.configure;
 				}
@@ -412,7 +412,7 @@ namespace App.MailSettings
 				{
 					configureMenuItem.Text = Generic_lang.configureFirst;
 				}
-				Log.DebugFormat(StringResources.Text357(), Settings.R() ? StringResources.Text359() : StringResources.Text358());
+				Log.DebugFormat(StringResources.Text357(), Settings.IsConfiguredSuccessfully() ? StringResources.Text359() : StringResources.Text358());
 				if (dialogResult == DialogResult.Abort)
 				{
 					Log.Debug(StringResources.Text360());
@@ -618,8 +618,8 @@ namespace App.MailSettings
 		private void OnLanguageClicked(object sender, EventArgs e)
 		{
 			SetLanguage((sender as ToolStripMenuItem).Tag.ToString());
-			Settings.A(GetLanguage());
-			Settings.X();
+			Settings.SetLanguage(GetLanguage());
+			Settings.SaveNow();
 		}
 
 		public bool IsWebServerInstalled()
@@ -634,9 +634,9 @@ namespace App.MailSettings
 			Log.DebugFormat(StringResources.Text368(), intoAccessWebServerConfigurationOnly != null);
 			if (intoAccessWebServerConfigurationOnly != null)
 			{
-				if (intoAccessWebServerConfigurationOnly.Net2Address.Equals(Settings.M()) && intoAccessWebServerConfigurationOnly.Net2Port == Settings.N() && intoAccessWebServerConfigurationOnly.Net2OperatorId == Settings.n() && intoAccessWebServerConfigurationOnly.Net2Password.Equals(Settings.o()) && intoAccessWebServerConfigurationOnly.UseMail == Settings.G() && intoAccessWebServerConfigurationOnly.SmtpHost.Equals(Settings.i()) && intoAccessWebServerConfigurationOnly.SmtpPort.Equals(Settings.L()) && intoAccessWebServerConfigurationOnly.SendMailTo.Equals(Settings.j()) && intoAccessWebServerConfigurationOnly.SendMailFrom.Equals(Settings.J()))
+				if (intoAccessWebServerConfigurationOnly.Net2Address.Equals(Settings.GetNet2Address()) && intoAccessWebServerConfigurationOnly.Net2Port == Settings.GetNet2Port() && intoAccessWebServerConfigurationOnly.Net2OperatorId == Settings.GetNet2OperatorId() && intoAccessWebServerConfigurationOnly.Net2Password.Equals(Settings.GetNet2Password()) && intoAccessWebServerConfigurationOnly.UseMail == Settings.GetUseMail() && intoAccessWebServerConfigurationOnly.SmtpHost.Equals(Settings.GetSmtpHost()) && intoAccessWebServerConfigurationOnly.SmtpPort.Equals(Settings.GetSmtpPort()) && intoAccessWebServerConfigurationOnly.SendMailTo.Equals(Settings.GetMailTo()) && intoAccessWebServerConfigurationOnly.SendMailFrom.Equals(Settings.GetMailFrom()))
 				{
-					return intoAccessWebServerConfigurationOnly.MailProvider.Equals(Settings.E());
+					return intoAccessWebServerConfigurationOnly.MailProvider.Equals(Settings.GetMailServerKind());
 				}
 				return false;
 			}
@@ -647,8 +647,8 @@ namespace App.MailSettings
 		{
 			Firewall firewall = new Firewall();
 			firewall.RemoveRule(StringResources.Text369());
-			Log.DebugFormat(StringResources.Text370(), Settings.v(), Settings.u());
-			if (!firewall.AddInBoundRule(StringResources.Text369(), Firewall.Protocol.TCP, Settings.v().ToString(), StringResources.Text24(), Settings.u(), false))
+			Log.DebugFormat(StringResources.Text370(), Settings.GetWebServerPort(), Settings.GetWebServerPath());
+			if (!firewall.AddInBoundRule(StringResources.Text369(), Firewall.Protocol.TCP, Settings.GetWebServerPort().ToString(), StringResources.Text24(), Settings.GetWebServerPath(), false))
 			{
 				Net2Base.Generic.FlexibleMessageBox.Show(StringResources.Text371() + firewall.LastError);
 			}
@@ -666,13 +666,13 @@ namespace App.MailSettings
 		public bool InitializeWebServer()
 		{
 			bool result = true;
-			if (Settings.R())
+			if (Settings.IsConfiguredSuccessfully())
 			{
 				using IntoAccessWebServerConfiguratorClient<TSettings> intoAccessWebServerConfiguratorClient = new IntoAccessWebServerConfiguratorClient<TSettings>(Settings);
 				if (intoAccessWebServerConfiguratorClient.Init())
 				{
 					intoAccessWebServerConfiguratorClient.CheckIntoAccessWebServerLocationAndPort();
-					ConfigureFirewallRule(Settings.u());
+					ConfigureFirewallRule(Settings.GetWebServerPath());
 					if (intoAccessWebServerConfiguratorClient.IsIntoAccessWebServerConfigured())
 					{
 						Log.Info(StringResources.Text372());
@@ -682,7 +682,7 @@ namespace App.MailSettings
 							if (intoAccessWebServerConfiguratorClient.SendConfigurationToIntoAccessWebServer())
 							{
 								Log.Info(StringResources.Text374());
-								ConfigureFirewallRule(Settings.u());
+								ConfigureFirewallRule(Settings.GetWebServerPath());
 								result = intoAccessWebServerConfiguratorClient.RestartIntoAccessWebServer();
 								return result;
 							}
@@ -711,7 +711,7 @@ namespace App.MailSettings
 
 		public bool GetWebServerConfiguration()
 		{
-			if (Settings.r())
+			if (Settings.IsSignedUp())
 			{
 				return true;
 			}
