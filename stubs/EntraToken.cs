@@ -13,7 +13,7 @@ namespace a
 	{
 		public const string Scope = "https://outlook.office365.com/.default";
 
-		public static string A(string tenantId, string clientId, string clientSecret)
+		public static string AcquireToken(string tenantId, string clientId, string clientSecret)
 		{
 			string unsigned = Base64Url(Encoding.UTF8.GetBytes("{\"alg\":\"HS256\",\"typ\":\"JWT\"}")) + "." +
 				Base64Url(Encoding.UTF8.GetBytes(new JavaScriptSerializer().Serialize(new { tid = tenantId, appid = clientId, scp = Scope })));

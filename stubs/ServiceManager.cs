@@ -31,16 +31,16 @@ namespace a
 		}
 
 		/// <summary>Whether the service is installed.</summary>
-		public static bool A() { return Read().Installed; }
+		public static bool IsInstalled() { return Read().Installed; }
 
 		/// <summary>Whether the service is running.</summary>
-		public static bool a() { State state = Read(); return state.Installed && state.Running; }
+		public static bool IsRunning() { State state = Read(); return state.Installed && state.Running; }
 
 		/// <summary>Whether the service's start is disabled.</summary>
-		public static bool B() { return Read().Disabled; }
+		public static bool IsDisabled() { return Read().Disabled; }
 
 		/// <summary>Starts the service, waiting at most the given seconds.</summary>
-		public static void A(int seconds)
+		public static void Start(int seconds)
 		{
 			State state = Read();
 			if (!state.Installed || state.Disabled)
@@ -52,7 +52,7 @@ namespace a
 		}
 
 		/// <summary>Stops the service, waiting at most the given seconds.</summary>
-		public static void a(int seconds)
+		public static void Stop(int seconds)
 		{
 			State state = Read();
 			if (!state.Installed)

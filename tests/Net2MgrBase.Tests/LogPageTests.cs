@@ -27,7 +27,7 @@ namespace Net2MgrBase.Tests
 				Activate();
 			}
 
-			public string PointerFile { get { return a.LogPathResolver.A(Company); } }
+			public string PointerFile { get { return a.LogPathResolver.GetLogPathFile(Company); } }
 			public RichTextBox Box { get { return Tray.Get<RichTextBox>(Panel, "logTextBox"); } }
 			public void ShowLog() { Tray.Get<Button>(Panel, "showLogButton").PerformClick(); }
 

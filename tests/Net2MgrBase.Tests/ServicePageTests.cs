@@ -64,14 +64,14 @@ namespace Net2MgrBase.Tests
 				Tray.Get<CheckBox>(wizard.Panel, "delayedStartCheckBox").Checked = true;
 				Assert.True(wizard.Page.IsChanged());
 				wizard.Click();
-				Assert.True(a.ServiceManager.a());
+				Assert.True(a.ServiceManager.IsRunning());
 				Assert.Equal(Generic_lang.serviceIsRunning, wizard.Status);
 				Assert.Equal(Generic_lang.stopService, Tray.Get<Button>(wizard.Panel, "startStopButton").Text);
 				Assert.True(new AppSettings().ServiceAutostart); // saved before the start
 				Assert.False(wizard.Page.IsChanged());
 
 				wizard.Click();
-				Assert.False(a.ServiceManager.a());
+				Assert.False(a.ServiceManager.IsRunning());
 				Assert.Equal(Generic_lang.serviceIsStopped, wizard.Status);
 
 				// started behind the page's back
@@ -125,14 +125,14 @@ namespace Net2MgrBase.Tests
 					Assert.Contains(Generic_lang.webServerIsMissing, answers.All);
 					wizard.Click();
 					Assert.Contains(StringResources.Text365(), answers.All); // could not be started
-					Assert.False(a.ServiceManager.a());
+					Assert.False(a.ServiceManager.IsRunning());
 
 					Directory.CreateDirectory(IntoAccessWebServerStub.Folder);
 					File.WriteAllText(IntoAccessWebServerStub.File(IntoAccessWebServerStub.ServerFile), "");
 					string configuration = IntoAccessWebServerStub.File(IntoAccessWebServerStub.ConfigurationFile);
 					string running = IntoAccessWebServerStub.File(IntoAccessWebServerStub.RunningFile);
 					wizard.Click();
-					Assert.True(a.ServiceManager.a());
+					Assert.True(a.ServiceManager.IsRunning());
 					var held = new JavaScriptSerializer().Deserialize<PipeParamsContainer>(File.ReadAllText(configuration));
 					Assert.Equal(new[] { "net2.local", "secret", "to@example.org" }, new[] { held.Net2Address, held.Net2Password, held.SendMailTo });
 					Assert.True(File.Exists(running));

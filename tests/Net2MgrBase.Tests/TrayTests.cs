@@ -71,7 +71,7 @@ namespace Net2MgrBase.Tests
 			File.WriteAllText(leftover, "old log copy");
 			var reported = new List<int>();
 
-			a.TaskDispatcher.A().A(reported.Add);
+			a.TaskDispatcher.Shared().RemoveLeftoverFiles(reported.Add);
 
 			Assert.False(File.Exists(leftover));
 			Assert.Equal(100, reported.Last());
@@ -109,9 +109,9 @@ namespace Net2MgrBase.Tests
 				tray.AddStateChanged((sender, running) => states.Add(running));
 
 				tray.StartService();
-				Assert.True(a.ServiceManager.a());
+				Assert.True(a.ServiceManager.IsRunning());
 				tray.StopService();
-				Assert.False(a.ServiceManager.a());
+				Assert.False(a.ServiceManager.IsRunning());
 				Assert.Equal(new[] { true, false }, states);
 
 				using (var answers = new DialogAnswers(DialogResult.OK))
@@ -148,7 +148,7 @@ namespace Net2MgrBase.Tests
 
 					settings.A(a.LicenceKind.Basic);
 					settings.SaveNow();
-					a.ServiceManager.A(10);
+					a.ServiceManager.Start(10);
 					tray.UpdateMenu();
 					Assert.False(tray.Item("startServiceMenuItem").Enabled, "running");
 					Assert.True(tray.Item("stopServiceMenuItem").Enabled, "running");

@@ -149,13 +149,13 @@ namespace Net2MgrBase.Tests
 					wizard.EditMailPrefix();
 					wizard.Click("saveButton");
 					wizard.Click("saveButton");
-					Assert.True(a.ServiceManager.a(), "No and Cancel leave the service running");
+					Assert.True(a.ServiceManager.IsRunning(), "No and Cancel leave the service running");
 					Assert.Equal("", new AppSettings().GetSubjectPrefix());
 					wizard.Click("saveButton");
 					Assert.Contains(Generic_lang.restartService, answers.All);
-					Assert.False(a.ServiceManager.a(), "stopped for the restart");
-					Pump(() => a.ServiceManager.a(), 5000);
-					Assert.True(a.ServiceManager.a(), "started again");
+					Assert.False(a.ServiceManager.IsRunning(), "stopped for the restart");
+					Pump(() => a.ServiceManager.IsRunning(), 5000);
+					Assert.True(a.ServiceManager.IsRunning(), "started again");
 					Assert.Equal("[N2]", new AppSettings().GetSubjectPrefix());
 
 					// a restart that cannot start the service gives the wizard back
@@ -173,7 +173,7 @@ namespace Net2MgrBase.Tests
 					wizard.Click("closeButton");
 					Assert.True(wizard.Form.Visible, "open while the service restarts");
 					Pump(() => !wizard.Form.Visible, 5000);
-					Assert.True(a.ServiceManager.a(), "started again before closing");
+					Assert.True(a.ServiceManager.IsRunning(), "started again before closing");
 					Assert.False(wizard.Form.Visible);
 				}
 			}

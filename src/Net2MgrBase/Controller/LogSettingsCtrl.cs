@@ -55,7 +55,7 @@ namespace Net2MgrBase.Controller
 
         protected string GetLogFileName(string companyName)
         {
-            string filePath = a.LogPathResolver.A(companyName);
+            string filePath = a.LogPathResolver.GetLogPathFile(companyName);
             FileInfo finfo = new FileInfo(filePath);
 
             if (!finfo.Exists) throw new Exception(Generic_lang.logNotFound);

@@ -216,9 +216,9 @@ namespace Net2MgrBase.Controller
 
              try
             {
-                using (new A.SmtpScope())
+                using (new A.WaitCursor())
                 {
-                    MailSender.A(m_panel.GetMailTo(),
+                    MailSender.Send(m_panel.GetMailTo(),
                         m_panel.GetMailFrom(),
                         (m_panel.GetSubjectPrefix() + Generic_lang.subjTestEmail),
                         string.Format(Generic_lang.bodyTestEmail, appName),

@@ -109,7 +109,7 @@ namespace Net2MgrBase.Controller
 				{
 					m_waitCursor.Dispose();
 				}
-				m_waitCursor = new SmtpScope();
+				m_waitCursor = new WaitCursor();
 
 				m_btnPrevEnabled = m_mainForm.PreviousButtonEnabled;
 				m_btnNextEnabled = m_mainForm.NextButtonEnabled;
@@ -656,7 +656,7 @@ namespace Net2MgrBase.Controller
 		/// <summary>
 		/// Class to handle Wait mouse cursor
 		/// </summary>
-		protected SmtpScope m_waitCursor;
+		protected WaitCursor m_waitCursor;
 		/// <summary>
 		///   The current page index.
 		/// </summary>

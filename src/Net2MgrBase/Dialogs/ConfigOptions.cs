@@ -10,7 +10,7 @@ namespace Dialogs
 		/// <summary>
 		/// The Net2 password's maximum length.
 		/// </summary>
-		public static int EX = 50;
+		public static int MaxPasswordLength = 50;
 
 		public virtual void Dispose()
 		{
@@ -37,6 +37,6 @@ namespace Dialogs
 		public static string GetApplicationName() { return "Net2Service"; }
 
 		/// <summary>The service's friendly name.</summary>
-		public static string B() { return "IntoAccess Net2 Service"; }
+		public static string GetFriendlyName() { return "IntoAccess Net2 Service"; }
 	}
 }

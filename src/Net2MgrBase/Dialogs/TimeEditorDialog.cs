@@ -17,7 +17,7 @@ namespace Dialogs
 		/// <summary>
 		/// Raised When A Correct Time Was Entered
 		/// </summary>
-		public EventHandler Fz;
+		public EventHandler TimeSelected;
 
 		private System.ComponentModel.IContainer components;
 
@@ -54,7 +54,7 @@ namespace Dialogs
 		/// <summary>
 		/// The Time Entered
 		/// </summary>
-		public Time A()
+		public Time GetTime()
 		{
 			return m_time;
 		}
@@ -71,9 +71,9 @@ namespace Dialogs
 				return;
 			}
 			m_time = new Time { Hour = hour, Min = minute };
-			if (this.Fz != null)
+			if (this.TimeSelected != null)
 			{
-				this.Fz(this, e);
+				this.TimeSelected(this, e);
 			}
 			this.DialogResult = DialogResult.OK;
 		}

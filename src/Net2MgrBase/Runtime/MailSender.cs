@@ -10,7 +10,7 @@ namespace a
 	/// </summary>
 	public static class MailSender
 	{
-		public static void A(string to, string from, string subject, string body, string kind, string tenantId, string user, string password, string host, int port)
+		public static void Send(string to, string from, string subject, string body, string kind, string tenantId, string user, string password, string host, int port)
 		{
 			MimeMessage message = new MimeMessage();
 			message.From.Add(MailboxAddress.Parse(from));
@@ -22,7 +22,7 @@ namespace a
 				client.Connect(host, port, port == 25 ? SecureSocketOptions.None : SecureSocketOptions.StartTls);
 				if (kind == Localization.StringResources.Text93())
 				{
-					client.Authenticate(new SaslMechanismOAuth2(from, EntraToken.A(tenantId, user, password)));
+					client.Authenticate(new SaslMechanismOAuth2(from, EntraToken.AcquireToken(tenantId, user, password)));
 				}
 				else if (port != 25)
 				{

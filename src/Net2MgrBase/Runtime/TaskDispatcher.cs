@@ -23,12 +23,12 @@ namespace a
 		/// </summary>
 		public static List<string> LeftoverFiles = new List<string> { Path.Combine(Path.GetTempPath(), "log_copy.log") };
 
-		public static TaskDispatcher A()
+		public static TaskDispatcher Shared()
 		{
 			return s_shared;
 		}
 
-		public void A(ProgressCallback progress)
+		public void RemoveLeftoverFiles(ProgressCallback progress)
 		{
 			for (int done = 0; done < LeftoverFiles.Count; done++)
 			{
@@ -53,7 +53,7 @@ namespace a
 		/// <summary>
 		/// The language of the current UI culture when it is among those offered, else the fallback.
 		/// </summary>
-		public static string A(List<string> languages, string fallback)
+		public static string ChooseLanguage(List<string> languages, string fallback)
 		{
 			CultureInfo culture = CultureInfo.CurrentUICulture;
 			return languages.FirstOrDefault(l => l == culture.Name)
@@ -67,7 +67,7 @@ namespace a
 	/// </summary>
 	public static class LogPathResolver
 	{
-		public static string A(string companyName)
+		public static string GetLogPathFile(string companyName)
 		{
 			return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), companyName, "Net2Service", "logpath.txt");
 		}

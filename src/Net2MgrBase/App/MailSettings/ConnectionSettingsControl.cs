@@ -151,7 +151,7 @@ namespace App.MailSettings
         public ConnectionSettingsControl(ToolTip h)
         {
             InitializeComponent();
-            passwordTextBox.MaxLength = ConfigOptions.EX;
+            passwordTextBox.MaxLength = ConfigOptions.MaxPasswordLength;
             ApplyTexts(h);
             UpdateWarningVisibility();
         }

@@ -228,7 +228,7 @@ namespace App.MailSettings
 			autoRefreshTimer.Enabled=!autoRefreshTimer.Enabled;
 			showLogButton.Enabled=!autoRefreshTimer.Enabled;
 			countdownTimer.Enabled=autoRefreshTimer.Enabled;
-			countdownBar.lf=countdownBar.lG;
+			countdownBar.Value=countdownBar.Minimum;
 		}
 
 		private void filterCheckBox_CheckedChanged(object sender,EventArgs e)
@@ -238,10 +238,10 @@ namespace App.MailSettings
 
 		private void countdownTimer_Tick(object sender,EventArgs e)
 		{
-			countdownBar.C(1);
-			if(countdownBar.lf==countdownBar.lg)
+			countdownBar.Increment(1);
+			if(countdownBar.Value==countdownBar.Maximum)
 			{
-				countdownBar.lf=countdownBar.lG;
+				countdownBar.Value=countdownBar.Minimum;
 			}
 		}
 
@@ -309,17 +309,17 @@ namespace App.MailSettings
 			mainPanel.Size=new Size(574,388);
 			mainPanel.TabIndex=0;
 			countdownBar.Anchor=AnchorStyles.Bottom;
-			countdownBar.le=Color.FromArgb(0,192,192);
-			countdownBar.lh=Color.Black;
-			countdownBar.lF=CountdownBar.BarStyle.Segmented;
+			countdownBar.BarColor=Color.FromArgb(0,192,192);
+			countdownBar.BorderColor=Color.Black;
+			countdownBar.Style=CountdownBar.BarStyle.Segmented;
 			countdownBar.Location=new Point(446,366);
-			countdownBar.lg=5;
-			countdownBar.lG=0;
+			countdownBar.Maximum=5;
+			countdownBar.Minimum=0;
 			countdownBar.Name=StringResources.Text76();
 			countdownBar.Size=new Size(108,10);
-			countdownBar.lH=1;
+			countdownBar.Step=1;
 			countdownBar.TabIndex=2;
-			countdownBar.lf=0;
+			countdownBar.Value=0;
 			autoCheckBox.Anchor=AnchorStyles.Bottom;
 			autoCheckBox.AutoSize=true;
 			autoCheckBox.Location=new Point(446,345);

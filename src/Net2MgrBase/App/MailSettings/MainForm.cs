@@ -71,7 +71,7 @@ namespace App.MailSettings
             }
             try
             {
-                using (new SmtpScope())
+                using (new WaitCursor())
                     SaveSettingsRequested?.Invoke(sender, e);
             }
             finally

@@ -235,7 +235,7 @@ namespace App.MailSettings
 			try
 			{
 				Application.DoEvents();
-				using (new global::A.SmtpScope())
+				using (new global::A.WaitCursor())
 				{
 					this.startStopRequested?.Invoke(sender, e);
 				}

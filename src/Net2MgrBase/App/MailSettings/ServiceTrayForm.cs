@@ -216,7 +216,7 @@ namespace App.MailSettings
 			Settings = new TSettings();
 			if (string.IsNullOrEmpty(Settings.GetLanguage()))
 			{
-				SetLanguage(OptionResolver.A(availableLanguages, StringResources.Text349()));
+				SetLanguage(OptionResolver.ChooseLanguage(availableLanguages, StringResources.Text349()));
 			}
 			else
 			{
@@ -279,7 +279,7 @@ namespace App.MailSettings
 		private void OnStartupWork(object sender, DoWorkEventArgs e)
 		{
 			startupWorker.ReportProgress(0);
-			TaskDispatcher.A().A(new ProgressCallback(ReportStartupProgress));
+			TaskDispatcher.Shared().RemoveLeftoverFiles(new ProgressCallback(ReportStartupProgress));
 			startupWorker.ReportProgress(100);
 			Thread.Sleep(3000);
 		}
@@ -533,17 +533,17 @@ namespace App.MailSettings
 
 		public bool IsServiceInstalled()
 		{
-			return ServiceManager.A();
+			return ServiceManager.IsInstalled();
 		}
 
 		public bool IsServiceRunning()
 		{
-			return ServiceManager.a();
+			return ServiceManager.IsRunning();
 		}
 
 		public bool IsServiceDisabled()
 		{
-			return ServiceManager.B();
+			return ServiceManager.IsDisabled();
 		}
 
 		public void StartService()
@@ -561,14 +561,14 @@ namespace App.MailSettings
 				}
 			}
 			Log.Debug(StringResources.Text366());
-			ServiceManager.A(10);
+			ServiceManager.Start(10);
 			stateChanged?.Invoke(this, true);
 		}
 
 		public void StopService()
 		{
 			Log.Debug(StringResources.Text367());
-			ServiceManager.a(20);
+			ServiceManager.Stop(20);
 			if (GetIntoAccessServerUsed())
 			{
 				StopWebServer();
@@ -578,7 +578,7 @@ namespace App.MailSettings
 
 		public string GetFriendlyName()
 		{
-			return AppIdentity.B();
+			return AppIdentity.GetFriendlyName();
 		}
 
 		private void TryStartService()
@@ -600,7 +600,7 @@ namespace App.MailSettings
 
 		private void TryStopService()
 		{
-			if (!ServiceManager.a())
+			if (!ServiceManager.IsRunning())
 			{
 				Net2Base.Generic.FlexibleMessageBox.Show(string.Format(Generic_lang.serviceAlreadyStopped, GetFriendlyName()), Generic_lang.wrongState, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;

@@ -203,7 +203,7 @@ namespace App.MailSettings
 
         private void TimeEditor_TimeSelected(object sender, EventArgs e)
         {
-            this.AddTimeRow((sender as Dialogs.TimeEditorDialog).A());
+            this.AddTimeRow((sender as Dialogs.TimeEditorDialog).GetTime());
         }
 
         private int ReadSelectedTimezone()
@@ -211,7 +211,7 @@ namespace App.MailSettings
             int result;
             try
             {
-                result = ((A.ComboOption)this.timezoneCombo.SelectedItem).A();
+                result = ((A.ComboOption)this.timezoneCombo.SelectedItem).Value;
             }
             catch (Exception)
             {
@@ -224,7 +224,7 @@ namespace App.MailSettings
         {
             foreach (A.ComboOption option in this.timezoneCombo.Items)
             {
-                if (option.A() == timezoneId)
+                if (option.Value == timezoneId)
                 {
                     this.timezoneCombo.SelectedItem = option;
                     break;
@@ -260,7 +260,7 @@ namespace App.MailSettings
         private void AddButton_Click(object sender, EventArgs e)
         {
             Dialogs.TimeEditorDialog dialog = new Dialogs.TimeEditorDialog(this.GetTimes());
-            dialog.Fz = (EventHandler)Delegate.Combine(dialog.Fz, new EventHandler(this.TimeEditor_TimeSelected));
+            dialog.TimeSelected += this.TimeEditor_TimeSelected;
             dialog.ShowDialog();
             dialog.Dispose();
             if (this.changedHandler != null)
