@@ -34,7 +34,7 @@ namespace Net2MgrBase.Tests
 			"RFt8BGyFJNx1IpHyknVsGPkG+e1jfDQrpDHE7QaBADya7EYMmeu0QGSTsH8slLydv/6dgHd5yDT/K43CMSUwIwYJKoZIhvcNAQkV" +
 			"MRYEFMuoeRigAy7ikWmhtpxQuu0h0InIMDEwITAJBgUrDgMCGgUABBQ+pk1gjnJKQchU37itvERtBxM11wQIF3OQ7yc0zocCAggA";
 
-		/// <summary>A manager that adds the page to the wizard, as the issue says one does.</summary>
+		/// <summary>A manager that adds the page to the wizard, through MainConfigFormCtrl's protected members.</summary>
 		private class ApiManager : MainConfigFormCtrl<AppSettings, Net2Base.Net2Api>
 		{
 			public ServiceApiSettings Settings;

@@ -36,44 +36,44 @@ namespace App.MailSettings
         private PictureBox warningPictureBox;
         private string enteredText = StringResources.Text24();
 
-        public void AddConnectRequested(EventHandler h)
+        public void AddConnectRequested(EventHandler handler)
         {
-            connectRequested = (EventHandler)Delegate.Combine(connectRequested, h);
+            connectRequested = (EventHandler)Delegate.Combine(connectRequested, handler);
         }
 
-        public void RemoveConnectRequested(EventHandler h)
+        public void RemoveConnectRequested(EventHandler handler)
         {
-            connectRequested = (EventHandler)Delegate.Remove(connectRequested, h);
+            connectRequested = (EventHandler)Delegate.Remove(connectRequested, handler);
         }
 
-        public void AddAuthenticateRequested(EventHandler h)
+        public void AddAuthenticateRequested(EventHandler handler)
         {
-            authenticateRequested = (EventHandler)Delegate.Combine(authenticateRequested, h);
+            authenticateRequested = (EventHandler)Delegate.Combine(authenticateRequested, handler);
         }
 
-        public void RemoveAuthenticateRequested(EventHandler h)
+        public void RemoveAuthenticateRequested(EventHandler handler)
         {
-            authenticateRequested = (EventHandler)Delegate.Remove(authenticateRequested, h);
+            authenticateRequested = (EventHandler)Delegate.Remove(authenticateRequested, handler);
         }
 
-        public void AddCredentialsChanged(EventHandler h)
+        public void AddCredentialsChanged(EventHandler handler)
         {
-            credentialsChanged = (EventHandler)Delegate.Combine(credentialsChanged, h);
+            credentialsChanged = (EventHandler)Delegate.Combine(credentialsChanged, handler);
         }
 
-        public void RemoveCredentialsChanged(EventHandler h)
+        public void RemoveCredentialsChanged(EventHandler handler)
         {
-            credentialsChanged = (EventHandler)Delegate.Remove(credentialsChanged, h);
+            credentialsChanged = (EventHandler)Delegate.Remove(credentialsChanged, handler);
         }
 
-        public void AddPasswordFocusLost(EventHandler h)
+        public void AddPasswordFocusLost(EventHandler handler)
         {
-            passwordFocusLost = (EventHandler)Delegate.Combine(passwordFocusLost, h);
+            passwordFocusLost = (EventHandler)Delegate.Combine(passwordFocusLost, handler);
         }
 
-        public void RemovePasswordFocusLost(EventHandler h)
+        public void RemovePasswordFocusLost(EventHandler handler)
         {
-            passwordFocusLost = (EventHandler)Delegate.Remove(passwordFocusLost, h);
+            passwordFocusLost = (EventHandler)Delegate.Remove(passwordFocusLost, handler);
         }
 
         public Image DisconnectedImage
@@ -100,9 +100,9 @@ namespace App.MailSettings
             set { errorImage = value; }
         }
 
-        private void SetStatusImage(int h)
+        private void SetStatusImage(int state)
         {
-            switch (h)
+            switch (state)
             {
                 case 0:
                     statusPictureBox.Image = DisconnectedImage;
@@ -148,15 +148,15 @@ namespace App.MailSettings
             set { userNameTextBox.Text = value; }
         }
 
-        public ConnectionSettingsControl(ToolTip h)
+        public ConnectionSettingsControl(ToolTip toolTip)
         {
             InitializeComponent();
             passwordTextBox.MaxLength = ConfigOptions.MaxPasswordLength;
-            ApplyTexts(h);
+            ApplyTexts(toolTip);
             UpdateWarningVisibility();
         }
 
-        private void ApplyTexts(ToolTip h)
+        private void ApplyTexts(ToolTip toolTip)
         {
             connectionGroupBox.Text = Net2MgrBase.Resources.Generic_lang.connectionParameters;
             authenticateButton.Text = Net2MgrBase.Resources.Generic_lang.authenticate;
@@ -166,21 +166,21 @@ namespace App.MailSettings
             hostLabel.Text = Net2MgrBase.Resources.Generic_lang.ipNet2Host;
             titleLabel.Text = Net2MgrBase.Resources.Generic_lang.paxtonNet2Connection;
             selfSignedCheckBox.Text = Net2MgrBase.Resources.Generic_lang.allowSelfSignedCert;
-            h.SetToolTip(connectButton, Net2MgrBase.Resources.Generic_lang.connectToNet2);
-            h.SetToolTip(hostTextBox, Net2MgrBase.Resources.Generic_lang.setNet2Host);
-            h.SetToolTip(selfSignedCheckBox, Net2MgrBase.Resources.Generic_lang.ttAllowSelfSignedCert);
-            h.SetToolTip(passwordTextBox, Net2MgrBase.Resources.Generic_lang.setNet2Password);
-            h.SetToolTip(authenticateButton, Net2MgrBase.Resources.Generic_lang.signUpToNet2);
+            toolTip.SetToolTip(connectButton, Net2MgrBase.Resources.Generic_lang.connectToNet2);
+            toolTip.SetToolTip(hostTextBox, Net2MgrBase.Resources.Generic_lang.setNet2Host);
+            toolTip.SetToolTip(selfSignedCheckBox, Net2MgrBase.Resources.Generic_lang.ttAllowSelfSignedCert);
+            toolTip.SetToolTip(passwordTextBox, Net2MgrBase.Resources.Generic_lang.setNet2Password);
+            toolTip.SetToolTip(authenticateButton, Net2MgrBase.Resources.Generic_lang.signUpToNet2);
         }
 
-        private void OnConnectClick(object h, EventArgs i)
+        private void OnConnectClick(object sender, EventArgs e)
         {
-            this.connectRequested?.Invoke(h, i);
+            this.connectRequested?.Invoke(sender, e);
         }
 
-        private void OnAuthenticateClick(object h, EventArgs i)
+        private void OnAuthenticateClick(object sender, EventArgs e)
         {
-            this.authenticateRequested?.Invoke(h, i);
+            this.authenticateRequested?.Invoke(sender, e);
         }
 
         public void SetConnectedState()
@@ -212,41 +212,41 @@ namespace App.MailSettings
             SetStatusImage(0);
         }
 
-        private void OnHostLeave(object h, EventArgs i)
+        private void OnHostLeave(object sender, EventArgs e)
         {
-            if (credentialsChanged != null && !enteredText.Equals(((TextBox)h).Text))
+            if (credentialsChanged != null && !enteredText.Equals(((TextBox)sender).Text))
             {
-                credentialsChanged(this, i);
+                credentialsChanged(this, e);
             }
         }
 
-        private void OnTextBoxEnter(object h, EventArgs i)
+        private void OnTextBoxEnter(object sender, EventArgs e)
         {
-            if (h is TextBox)
+            if (sender is TextBox)
             {
-                enteredText = ((TextBox)h).Text;
+                enteredText = ((TextBox)sender).Text;
             }
         }
 
-        private void OnCredentialLeave(object h, EventArgs i)
+        private void OnCredentialLeave(object sender, EventArgs e)
         {
-            if (passwordFocusLost != null && !enteredText.Equals(((TextBox)h).Text))
+            if (passwordFocusLost != null && !enteredText.Equals(((TextBox)sender).Text))
             {
-                passwordFocusLost(this, i);
+                passwordFocusLost(this, e);
             }
         }
 
-        private void OnSelfSignedCheckedChanged(object h, EventArgs i)
+        private void OnSelfSignedCheckedChanged(object sender, EventArgs e)
         {
-            this.credentialsChanged?.Invoke(h, i);
+            this.credentialsChanged?.Invoke(sender, e);
         }
 
-        private void OnWarningClick(object h, EventArgs i)
+        private void OnWarningClick(object sender, EventArgs e)
         {
             FlexibleMessageBox.Show(Net2MgrBase.Resources.Generic_lang.oemClient,Net2MgrBase.Resources.Generic_lang.beware,MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
         }
 
-        private  void OnUserNameTextChanged(object h, EventArgs i)
+        private  void OnUserNameTextChanged(object sender, EventArgs e)
         {
             UpdateWarningVisibility();
         }
@@ -256,14 +256,14 @@ namespace App.MailSettings
             warningPictureBox.Visible = StringResources.Text181() != userNameTextBox.Text;
         }
 
-        protected override void Dispose(bool h)
+        protected override void Dispose(bool disposing)
         {
-            if (h && components != null)
+            if (disposing && components != null)
             {
                 components.Dispose();
             }
 
-            base.Dispose(h);
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -48,20 +48,20 @@ namespace App.MailSettings
         }
         public bool HasAnyRecords()
         {
-            DataSet xs = ExecuteQuery(Localization.StringResources.Text345());
-            if (xs == null || xs.Tables == null || xs.Tables.Count < 1 || xs.Tables[0].Rows == null)
+            DataSet dataSet = ExecuteQuery(Localization.StringResources.Text345());
+            if (dataSet == null || dataSet.Tables == null || dataSet.Tables.Count < 1 || dataSet.Tables[0].Rows == null)
             {
                 throw new Exception(Localization.StringResources.Text346());
             }
 
-            return xs.Tables[0].Rows.Count > 0;
+            return dataSet.Tables[0].Rows.Count > 0;
         }
 
         public bool AddEventRecordPatch() // apply the event record patch
         {
-            string im = Resources.Patch_AddEventRecord;
+            string patch = Resources.Patch_AddEventRecord;
 
-            ExecuteScalarText(im);
+            ExecuteScalarText(patch);
             return true;
         }
         public bool ApplyStartupPatch()
@@ -95,14 +95,14 @@ namespace App.MailSettings
         DataSet ExecuteQuery(string sql)
         {
 
-            using (SqlDataAdapter An = new SqlDataAdapter())
+            using (SqlDataAdapter adapter = new SqlDataAdapter())
             {
-                using (SqlCommand bg = new SqlCommand(sql, connection))
+                using (SqlCommand command = new SqlCommand(sql, connection))
                 {
 
-                    An.SelectCommand = bg;
+                    adapter.SelectCommand = command;
                     DataSet result = new DataSet();
-                    An.Fill(result);
+                    adapter.Fill(result);
                     return result;
 
                 }
@@ -111,11 +111,11 @@ namespace App.MailSettings
         string ExecuteScalarText(string sql)
         {
 
-            using (SqlDataAdapter An = new SqlDataAdapter())
+            using (SqlDataAdapter adapter = new SqlDataAdapter())
             {
-                using (SqlCommand bg = new SqlCommand(sql, connection))
+                using (SqlCommand command = new SqlCommand(sql, connection))
                 {
-                    object obj = bg.ExecuteScalar();
+                    object obj = command.ExecuteScalar();
 
                     if (obj == null)
                     {

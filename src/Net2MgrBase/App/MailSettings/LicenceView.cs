@@ -18,12 +18,12 @@ namespace App.MailSettings
         /// <summary>
         /// State Changed Event Handlers
         /// </summary>
-        private EventHandler StateChgedEventHandler;
+        private EventHandler stateChanged;
 
         /// <summary>
         /// Handle Checked Or Radio Button Changed Event
         /// </summary>
-        private EventHandler ChkdChgedEventHandler;
+        private EventHandler selectionChanged;
 
         /// <summary>
         /// Receives The File Name Chosen For Exporting The System Identifier
@@ -43,17 +43,17 @@ namespace App.MailSettings
         /// <summary>
         /// Basic Licence Enabled
         /// </summary>
-        private Boolean m_BsclicenbleEnbld;
+        private Boolean m_basicEnabled;
 
         /// <summary>
         /// Professional Licence Enabled Status
         /// </summary>
-        private Boolean m_bProLicenceEnbld;
+        private Boolean m_professionalEnabled;
 
         /// <summary>
         /// Ultimate Licence Enabled
         /// </summary>
-        private Boolean m_Ultimateclicenbleenabled;
+        private Boolean m_ultimateEnabled;
 
         /// <summary>
         /// Whether The Licence Is Restricted To Unlicensed Use
@@ -86,7 +86,7 @@ namespace App.MailSettings
         /// </summary>
         public void AddStateChanged(EventHandler handler)
         {
-            this.StateChgedEventHandler += handler;
+            this.stateChanged += handler;
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace App.MailSettings
         /// </summary>
         public void RemoveStateChanged(EventHandler handler)
         {
-            this.StateChgedEventHandler -= handler;
+            this.stateChanged -= handler;
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace App.MailSettings
         /// </summary>
         public void AddSelectionChanged(EventHandler handler)
         {
-            this.ChkdChgedEventHandler += handler;
+            this.selectionChanged += handler;
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace App.MailSettings
         /// </summary>
         public void RemoveSelectionChanged(EventHandler handler)
         {
-            this.ChkdChgedEventHandler -= handler;
+            this.selectionChanged -= handler;
         }
 
         /// <summary>
@@ -218,7 +218,7 @@ namespace App.MailSettings
         /// </summary>
         public Boolean GetBasicEnabled()
         {
-            return this.m_BsclicenbleEnbld;
+            return this.m_basicEnabled;
         }
 
         /// <summary>
@@ -226,7 +226,7 @@ namespace App.MailSettings
         /// </summary>
         public void SetBasicEnabled(Boolean value)
         {
-            this.m_BsclicenbleEnbld = value;
+            this.m_basicEnabled = value;
             this.RBctlBasicLicence.Enabled = value;
             this.m_bLicRestricted = false;
         }
@@ -236,7 +236,7 @@ namespace App.MailSettings
         /// </summary>
         public Boolean GetProfessionalEnabled()
         {
-            return this.m_bProLicenceEnbld;
+            return this.m_professionalEnabled;
         }
 
         /// <summary>
@@ -244,7 +244,7 @@ namespace App.MailSettings
         /// </summary>
         public void SetProfessionalEnabled(Boolean value)
         {
-            this.m_bProLicenceEnbld = value;
+            this.m_professionalEnabled = value;
             this.RBctlProfLicence.Enabled = value;
             this.m_bLicRestricted = false;
         }
@@ -254,7 +254,7 @@ namespace App.MailSettings
         /// </summary>
         public Boolean GetUltimateEnabled()
         {
-            return this.m_Ultimateclicenbleenabled;
+            return this.m_ultimateEnabled;
         }
 
         /// <summary>
@@ -262,7 +262,7 @@ namespace App.MailSettings
         /// </summary>
         public void SetUltimateEnabled(Boolean value)
         {
-            this.m_Ultimateclicenbleenabled = value;
+            this.m_ultimateEnabled = value;
             this.RBctlUltimLicence.Enabled = value;
             this.m_bLicRestricted = false;
         }
@@ -270,16 +270,16 @@ namespace App.MailSettings
         /// <summary>
         /// The Application Directory Licence Files Are Copied To
         /// </summary>
-        private String m_strAppDir = StringResources.Text24();
+        private String m_appDirectory = StringResources.Text24();
 
         /// <summary>
         /// Default Constructor Setting Attributes
         /// </summary>
-        /// <param name="m_tTp">Tooltip Control</param>
-        public LicenceView(ToolTip m_tTp)
+        /// <param name="toolTip">Tooltip Control</param>
+        public LicenceView(ToolTip toolTip)
         {
             this.InitializeComponent();
-            this.SetLangText(m_tTp);
+            this.SetLangText(toolTip);
             this.SetLicenceType(LicenceKind.Unlicensed);
             this.SetCurrentDirectory();
         }
@@ -287,10 +287,10 @@ namespace App.MailSettings
         /// <summary>
         /// Sets Up The Language Texts Of The Licence Controls.
         /// </summary>
-        /// <param name="m_tTp">Tooltip Control</param>
-        private void SetLangText(ToolTip m_tTp)
+        /// <param name="toolTip">Tooltip Control</param>
+        private void SetLangText(ToolTip toolTip)
         {
-            m_tTp.SetToolTip(this.PBoxExportLicense, Generic_lang.exportLicenceFile);
+            toolTip.SetToolTip(this.PBoxExportLicense, Generic_lang.exportLicenceFile);
             this.GrpBxApplicationVer.Text = Generic_lang.applicationVersion;
             this.GrpBoxLicenceStatus.Text = Generic_lang.licenceStatus;
             this.LblLicenceStatus.Text = Generic_lang.notLicenced;
@@ -311,12 +311,12 @@ namespace App.MailSettings
         /// </summary>
         /// <param name="sender">Radio Button Whose State Changed</param>
         /// <param name="e">Event Arguments Passed On</param>
-        private void RBtnStatChgHndlr(Object sender, EventArgs e)
+        private void OnLicenceKindCheckedChanged(Object sender, EventArgs e)
         {
-            RadioButton m_Ctrl = (RadioButton)sender;
-            if (this.ChkdChgedEventHandler != null && m_Ctrl.Checked)
+            RadioButton radioButton = (RadioButton)sender;
+            if (this.selectionChanged != null && radioButton.Checked)
             {
-                this.ChkdChgedEventHandler(this, e);
+                this.selectionChanged(this, e);
             }
         }
 
@@ -325,17 +325,17 @@ namespace App.MailSettings
         /// </summary>
         /// <param name="sender">Sender Object .Not Used</param>
         /// <param name="e">Event Arguments .Not Used</param>
-        private void BtnImgImprtEvntHndlr(Object sender, EventArgs e)
+        private void OnExportImageClick(Object sender, EventArgs e)
         {
-            SaveFileDialog m_oSaveFile = new SaveFileDialog();
-            m_oSaveFile.Filter = StringResources.Text41();
-            m_oSaveFile.FileName = StringResources.Text42();
-            m_oSaveFile.Title = Generic_lang.exportLicenceFile;
-            if (m_oSaveFile.ShowDialog() == DialogResult.OK)
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            saveFileDialog.Filter = StringResources.Text41();
+            saveFileDialog.FileName = StringResources.Text42();
+            saveFileDialog.Title = Generic_lang.exportLicenceFile;
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 if (this.FileChosen != null)
                 {
-                    this.FileChosen(m_oSaveFile.FileName);
+                    this.FileChosen(saveFileDialog.FileName);
                 }
             }
         }
@@ -365,22 +365,22 @@ namespace App.MailSettings
         /// </summary>
         /// <param name="sender">Sender Object Passed On</param>
         /// <param name="e">Event Arguments Passed On</param>
-        private void BtnImprtClk(Object sender, EventArgs e)
+        private void OnImportClick(Object sender, EventArgs e)
         {
-            using (OpenFileDialog m_ofd = new OpenFileDialog())
+            using (OpenFileDialog openFileDialog = new OpenFileDialog())
             {
-                m_ofd.Title = StringResources.Text43();
-                m_ofd.Filter = StringResources.Text44();
-                m_ofd.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-                m_ofd.CheckFileExists = true;
-                m_ofd.CheckPathExists = true;
+                openFileDialog.Title = StringResources.Text43();
+                openFileDialog.Filter = StringResources.Text44();
+                openFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+                openFileDialog.CheckFileExists = true;
+                openFileDialog.CheckPathExists = true;
 
-                if (m_ofd.ShowDialog() == DialogResult.OK)
+                if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    String m_strFileSource = m_ofd.FileName;
-                    Directory.CreateDirectory(this.m_strAppDir);
-                    String m_strFileDestination = Path.Combine(this.m_strAppDir, StringResources.Text45());
-                    File.Copy(m_strFileSource, m_strFileDestination, true);
+                    String source = openFileDialog.FileName;
+                    Directory.CreateDirectory(this.m_appDirectory);
+                    String destination = Path.Combine(this.m_appDirectory, StringResources.Text45());
+                    File.Copy(source, destination, true);
                     MessageBox.Show(Net2MgrBase.Resources.Generic_lang.licenceSaved, Net2MgrBase.Resources.Generic_lang.ImportSuccessful, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     if (this.LicenceImported != null)
                     {
@@ -395,7 +395,7 @@ namespace App.MailSettings
         /// </summary>
         private void SetCurrentDirectory()
         {
-            this.m_strAppDir = Path.GetDirectoryName(Application.ExecutablePath);
+            this.m_appDirectory = Path.GetDirectoryName(Application.ExecutablePath);
         }
 
         /// <summary>
@@ -479,7 +479,7 @@ namespace App.MailSettings
             this.RBctlUltimLicence.TabStop = true;
             this.RBctlUltimLicence.Text = StringResources.Text50();
             this.RBctlUltimLicence.UseVisualStyleBackColor = true;
-            this.RBctlUltimLicence.CheckedChanged += new EventHandler(this.RBtnStatChgHndlr);
+            this.RBctlUltimLicence.CheckedChanged += new EventHandler(this.OnLicenceKindCheckedChanged);
             // 
             // RBctlProfLicence
             // 
@@ -491,7 +491,7 @@ namespace App.MailSettings
             this.RBctlProfLicence.TabStop = true;
             this.RBctlProfLicence.Text = StringResources.Text52();
             this.RBctlProfLicence.UseVisualStyleBackColor = true;
-            this.RBctlProfLicence.CheckedChanged += new EventHandler(this.RBtnStatChgHndlr);
+            this.RBctlProfLicence.CheckedChanged += new EventHandler(this.OnLicenceKindCheckedChanged);
             // 
             // RBctlBasicLicence
             // 
@@ -503,7 +503,7 @@ namespace App.MailSettings
             this.RBctlBasicLicence.TabStop = true;
             this.RBctlBasicLicence.Text = StringResources.Text54();
             this.RBctlBasicLicence.UseVisualStyleBackColor = true;
-            this.RBctlBasicLicence.CheckedChanged += new EventHandler(this.RBtnStatChgHndlr);
+            this.RBctlBasicLicence.CheckedChanged += new EventHandler(this.OnLicenceKindCheckedChanged);
             // 
             // GrpBxApplicationVer
             // 
@@ -576,7 +576,7 @@ namespace App.MailSettings
             this.BtnImportLicence.TabIndex = 2;
             this.BtnImportLicence.Text = StringResources.Text68();
             this.BtnImportLicence.UseVisualStyleBackColor = true;
-            this.BtnImportLicence.Click += new EventHandler(this.BtnImprtClk);
+            this.BtnImportLicence.Click += new EventHandler(this.OnImportClick);
             // 
             // GrpBxSysIdentifier
             // 
@@ -599,7 +599,7 @@ namespace App.MailSettings
             this.PBoxExportLicense.Size = new Size(32, 32);
             this.PBoxExportLicense.TabIndex = 2;
             this.PBoxExportLicense.TabStop = false;
-            this.PBoxExportLicense.Click += new EventHandler(this.BtnImgImprtEvntHndlr);
+            this.PBoxExportLicense.Click += new EventHandler(this.OnExportImageClick);
             this.PBoxExportLicense.MouseEnter += new EventHandler(this.MouseEnterHandle);
             this.PBoxExportLicense.MouseLeave += new EventHandler(this.MouseLeaveHandle);
             // 

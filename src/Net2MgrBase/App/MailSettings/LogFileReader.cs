@@ -13,46 +13,46 @@ namespace App.MailSettings
         /// <returns></returns>
         public static string ReadLastLines(string path, int lineCount)
         {
-            string[] array = new string[lineCount];
-            int num = -1;
-            bool flag = false;
-            string text;
+            string[] lines = new string[lineCount];
+            int last = -1;
+            bool wrapped = false;
+            string line;
             using (TextReader textReader = File.OpenText(path))
             {
-                for (text = textReader.ReadLine(); text != null; text = textReader.ReadLine())
+                for (line = textReader.ReadLine(); line != null; line = textReader.ReadLine())
                 {
-                    num = ++num;
-                    array[num] = text;
-                    if (num == array.Length - 1)
+                    ++last;
+                    lines[last] = line;
+                    if (last == lines.Length - 1)
                     {
-                        num = -1;
-                        flag = true;
+                        last = -1;
+                        wrapped = true;
                     }
                 }
             }
-            if (!flag && num < 0)
+            if (!wrapped && last < 0)
             {
                 return string.Empty;
             }
-            int num2 = 0;
-            List<string> list = new List<string>();
-            if (flag)
+            int first = 0;
+            List<string> result = new List<string>();
+            if (wrapped)
             {
-                num2 = num + 1;
-                if (num2 >= lineCount)
+                first = last + 1;
+                if (first >= lineCount)
                 {
-                    num2 = 0;
+                    first = 0;
                 }
-                if (num < 0)
+                if (last < 0)
                 {
-                    num = array.Length - 1;
+                    last = lines.Length - 1;
                 }
             }
-            int i = num2;
+            int i = first;
             while (true)
             {
-                list.Add(array[i]);
-                if (i == num)
+                result.Add(lines[i]);
+                if (i == last)
                 {
                     break;
                 }
@@ -62,11 +62,7 @@ namespace App.MailSettings
                     i = 0;
                 }
             }
-            return string.Join(Localization.StringResources.Text75(), list);
-        }
-
-        public LogFileReader()
-        {
+            return string.Join(Localization.StringResources.Text75(), result);
         }
     }
 }

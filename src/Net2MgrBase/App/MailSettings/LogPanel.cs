@@ -112,19 +112,19 @@ namespace App.MailSettings
 			logTextBox.SelectionStart=0;
 			logTextBox.SelectionLength=logTextBox.Text.Length;
 			logTextBox.SelectionBackColor=DefaultBackColor;
-			int num=0;
+			int position=0;
 			logTextBox.SelectionLength=highlightForm.GetHighlightText().Length;
 			do
 			{
-				num=FindMatch(highlightForm.GetHighlightText(),num);
-				if(num!=-1)
+				position=FindMatch(highlightForm.GetHighlightText(),position);
+				if(position!=-1)
 				{
-					logTextBox.SelectionStart=num;
+					logTextBox.SelectionStart=position;
 					logTextBox.SelectionBackColor=Color.Yellow;
-					num+=logTextBox.SelectionLength;
+					position+=logTextBox.SelectionLength;
 				}
 			}
-			while(num>=0);
+			while(position>=0);
 		}
 
 		public int FindMatch(string text,int start)
@@ -132,11 +132,11 @@ namespace App.MailSettings
 			int result=-1;
 			if(text.Length>0&&start>=0)
 			{
-				RichTextBoxFinds richTextBoxFinds=(highlightForm.GetCaseSensitive()?RichTextBoxFinds.MatchCase:RichTextBoxFinds.None);
-				int num=logTextBox.Find(text,start,richTextBoxFinds);
-				if(num>=0)
+				RichTextBoxFinds options=(highlightForm.GetCaseSensitive()?RichTextBoxFinds.MatchCase:RichTextBoxFinds.None);
+				int found=logTextBox.Find(text,start,options);
+				if(found>=0)
 				{
-					result=num;
+					result=found;
 				}
 			}
 
@@ -166,17 +166,15 @@ namespace App.MailSettings
 				return;
 			}
 
-			string[] lines=logTextBox.Lines;
 			List<string> list=new List<string>();
-			bool flag=filterForm.GetCaseSensitive();
-			string text=((!flag)?filterForm.GetFilterText().ToLower():filterForm.GetFilterText());
-			string[] array=lines;
-			foreach(string text2 in array)
+			bool caseSensitive=filterForm.GetCaseSensitive();
+			string filter=((!caseSensitive)?filterForm.GetFilterText().ToLower():filterForm.GetFilterText());
+			foreach(string line in logTextBox.Lines)
 			{
-				string text3=((!flag)?text2.ToLower():text2);
-				if(text3.Contains(text))
+				string compared=((!caseSensitive)?line.ToLower():line);
+				if(compared.Contains(filter))
 				{
-					list.Add(text2);
+					list.Add(line);
 				}
 			}
 

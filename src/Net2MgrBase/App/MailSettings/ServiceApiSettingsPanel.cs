@@ -49,18 +49,18 @@ namespace App.MailSettings
             }
             set
             {
-                int M = 0;
+                int selectedIndex = 0;
 
                 for (int i = 0; i < interfaceComboBox.Items.Count; i++)
                 {
                     if (((ComboOption)interfaceComboBox.Items[i]).Value == (int)value)
                     {
-                        M = i;
+                        selectedIndex = i;
                         break;
                     }
                 }
 
-                interfaceComboBox.SelectedIndex = M;
+                interfaceComboBox.SelectedIndex = selectedIndex;
             }
         }
 
@@ -108,18 +108,18 @@ namespace App.MailSettings
             }
             set
             {
-                int M = 0;
+                int selectedIndex = 0;
 
                 for (int i = 0; i < sslProtocolComboBox.Items.Count; i++)
                 {
                     if (((ComboOption)sslProtocolComboBox.Items[i]).Value == (int)value)
                     {
-                        M = i;
+                        selectedIndex = i;
                         break;
                     }
                 }
 
-                sslProtocolComboBox.SelectedIndex = M;
+                sslProtocolComboBox.SelectedIndex = selectedIndex;
             }
         }
 
