@@ -71,7 +71,7 @@ namespace Net2MgrBase.Controller
             m_panel.SetPassword(m_settings.GetSmtpPassword());
             m_panel.SetTenantId(m_settings.GetTenantId());
             m_panel.SetSubjectPrefix(m_settings.GetSubjectPrefix());
-            m_panel.AddChanged(new EventHandler(HandleSomeCHanged));
+            m_panel.AddChanged(new EventHandler(HandleSomeChanged));
             m_panel.TestEmailRequested += new System.EventHandler(this.SendTestEmail);
             if ( m_mailIsMandatory  )
             {
@@ -89,7 +89,7 @@ namespace Net2MgrBase.Controller
             m_panel.Visible = false;
         }
 
-        private void HandleSomeCHanged(object sender, EventArgs e)
+        private void HandleSomeChanged(object sender, EventArgs e)
         {
             if (this.m_useMail != this.m_panel.GetUseMail())
             {

@@ -374,12 +374,11 @@ namespace App.MailSettings
         {
             if (filterGroupBox == null)
             {
-                int moveY = FilterGroupShift;
-                smtpGroupBox.Top += moveY;
-                destinationGroupBox.Top += moveY;
-                subjectPrefixGroupBox.Top += moveY;
-                testEmailButton.Top += moveY;
-                contentPanel.Height += moveY;
+                smtpGroupBox.Top += FilterGroupShift;
+                destinationGroupBox.Top += FilterGroupShift;
+                subjectPrefixGroupBox.Top += FilterGroupShift;
+                testEmailButton.Top += FilterGroupShift;
+                contentPanel.Height += FilterGroupShift;
                 filterGroupBox = new System.Windows.Forms.GroupBox();
                 contentPanel.Controls.Add(this.filterGroupBox);
                 filterGroupBox.Enabled = true;
@@ -415,12 +414,11 @@ namespace App.MailSettings
                 }
             }
             filterGroupBox = null;
-            int moveY = FilterGroupShift;
-            smtpGroupBox.Top -= moveY;
-            destinationGroupBox.Top -= moveY;
-            subjectPrefixGroupBox.Top -= moveY;
-            testEmailButton.Top -= moveY;
-            contentPanel.Height -= moveY;
+            smtpGroupBox.Top -= FilterGroupShift;
+            destinationGroupBox.Top -= FilterGroupShift;
+            subjectPrefixGroupBox.Top -= FilterGroupShift;
+            testEmailButton.Top -= FilterGroupShift;
+            contentPanel.Height -= FilterGroupShift;
         }
 
         private int ReadSmtpPort()

@@ -172,13 +172,13 @@ namespace App.MailSettings
 			AddedMenuItems = new List<ToolStripItem>();
 			if (availableLanguages != null)
 			{
-				foreach (string item in availableLanguages)
+				foreach (string availableLanguage in availableLanguages)
 				{
-					if (item == StringResources.Text350())
+					if (availableLanguage == StringResources.Text350())
 					{
 						thirdLanguageMenuItem.Visible = true;
 					}
-					else if (item == StringResources.Text351())
+					else if (availableLanguage == StringResources.Text351())
 					{
 						fourthLanguageMenuItem.Visible = true;
 					}
@@ -190,26 +190,26 @@ namespace App.MailSettings
 			}
 			if (excludedLanguages != null)
 			{
-				foreach (string item2 in excludedLanguages)
+				foreach (string excludedLanguage in excludedLanguages)
 				{
-					if (item2 == StringResources.Text352())
+					if (excludedLanguage == StringResources.Text352())
 					{
 						secondLanguageMenuItem.Visible = false;
-						availableLanguages.Remove(item2);
+						availableLanguages.Remove(excludedLanguage);
 					}
-					else if (item2 == StringResources.Text349())
+					else if (excludedLanguage == StringResources.Text349())
 					{
-						Log.Warn(StringResources.Text353() + item2 + StringResources.Text354());
+						Log.Warn(StringResources.Text353() + excludedLanguage + StringResources.Text354());
 					}
-					else if (item2 == StringResources.Text350())
+					else if (excludedLanguage == StringResources.Text350())
 					{
 						thirdLanguageMenuItem.Visible = false;
-						availableLanguages.Remove(item2);
+						availableLanguages.Remove(excludedLanguage);
 					}
-					else if (item2 == StringResources.Text351())
+					else if (excludedLanguage == StringResources.Text351())
 					{
 						fourthLanguageMenuItem.Visible = false;
-						availableLanguages.Remove(item2);
+						availableLanguages.Remove(excludedLanguage);
 					}
 				}
 			}
@@ -246,21 +246,21 @@ namespace App.MailSettings
 
 		public void AddMenuItems(List<ToolStripItem> items)
 		{
-			int num = -1;
+			int index = -1;
 			for (int i = 0; i < contextMenu.Items.Count; i++)
 			{
 				if (contextMenu.Items[i] == configureSeparator)
 				{
-					num = i;
+					index = i;
 					break;
 				}
 			}
-			if (num >= 0)
+			if (index >= 0)
 			{
-				num++;
+				index++;
 				foreach (ToolStripItem item in items)
 				{
-					contextMenu.Items.Insert(num++, item);
+					contextMenu.Items.Insert(index++, item);
 					AddedMenuItems.Add(item);
 				}
 			}
@@ -298,7 +298,7 @@ namespace App.MailSettings
 		private void OnStartupCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			progressForm.Close();
-			base.WindowState = FormWindowState.Minimized;
+			WindowState = FormWindowState.Minimized;
 			ShowInTaskbar = true;
 			stateTimer = new System.Windows.Forms.Timer
 			{
@@ -624,19 +624,19 @@ namespace App.MailSettings
 
 		public bool IsWebServerInstalled()
 		{
-			using IntoAccessWebServerConfiguratorClient<TSettings> intoAccessWebServerConfiguratorClient = new IntoAccessWebServerConfiguratorClient<TSettings>(Settings);
-			return intoAccessWebServerConfiguratorClient.IsIntoAccessWebServerInstalled();
+			using IntoAccessWebServerConfiguratorClient<TSettings> client = new IntoAccessWebServerConfiguratorClient<TSettings>(Settings);
+			return client.IsIntoAccessWebServerInstalled();
 		}
 
 		private bool IsWebServerConfigurationCurrent(IntoAccessWebServerConfiguratorClient<TSettings> client)
 		{
-			PipeParamsContainer intoAccessWebServerConfigurationOnly = client.GetIntoAccessWebServerConfigurationOnly();
-			Log.DebugFormat(StringResources.Text368(), intoAccessWebServerConfigurationOnly != null);
-			if (intoAccessWebServerConfigurationOnly != null)
+			PipeParamsContainer configuration = client.GetIntoAccessWebServerConfigurationOnly();
+			Log.DebugFormat(StringResources.Text368(), configuration != null);
+			if (configuration != null)
 			{
-				if (intoAccessWebServerConfigurationOnly.Net2Address.Equals(Settings.GetNet2Address()) && intoAccessWebServerConfigurationOnly.Net2Port == Settings.GetNet2Port() && intoAccessWebServerConfigurationOnly.Net2OperatorId == Settings.GetNet2OperatorId() && intoAccessWebServerConfigurationOnly.Net2Password.Equals(Settings.GetNet2Password()) && intoAccessWebServerConfigurationOnly.UseMail == Settings.GetUseMail() && intoAccessWebServerConfigurationOnly.SmtpHost.Equals(Settings.GetSmtpHost()) && intoAccessWebServerConfigurationOnly.SmtpPort.Equals(Settings.GetSmtpPort()) && intoAccessWebServerConfigurationOnly.SendMailTo.Equals(Settings.GetMailTo()) && intoAccessWebServerConfigurationOnly.SendMailFrom.Equals(Settings.GetMailFrom()))
+				if (configuration.Net2Address.Equals(Settings.GetNet2Address()) && configuration.Net2Port == Settings.GetNet2Port() && configuration.Net2OperatorId == Settings.GetNet2OperatorId() && configuration.Net2Password.Equals(Settings.GetNet2Password()) && configuration.UseMail == Settings.GetUseMail() && configuration.SmtpHost.Equals(Settings.GetSmtpHost()) && configuration.SmtpPort.Equals(Settings.GetSmtpPort()) && configuration.SendMailTo.Equals(Settings.GetMailTo()) && configuration.SendMailFrom.Equals(Settings.GetMailFrom()))
 				{
-					return intoAccessWebServerConfigurationOnly.MailProvider.Equals(Settings.GetMailServerKind());
+					return configuration.MailProvider.Equals(Settings.GetMailServerKind());
 				}
 				return false;
 			}
@@ -656,10 +656,10 @@ namespace App.MailSettings
 
 		private void StopWebServer()
 		{
-			using IntoAccessWebServerConfiguratorClient<TSettings> intoAccessWebServerConfiguratorClient = new IntoAccessWebServerConfiguratorClient<TSettings>(Settings);
-			if (intoAccessWebServerConfiguratorClient.Init() && intoAccessWebServerConfiguratorClient.CanCloseWebServer())
+			using IntoAccessWebServerConfiguratorClient<TSettings> client = new IntoAccessWebServerConfiguratorClient<TSettings>(Settings);
+			if (client.Init() && client.CanCloseWebServer())
 			{
-				intoAccessWebServerConfiguratorClient.StopIntoAccessWebServer();
+				client.StopIntoAccessWebServer();
 			}
 		}
 
@@ -668,22 +668,22 @@ namespace App.MailSettings
 			bool result = true;
 			if (Settings.IsConfiguredSuccessfully())
 			{
-				using IntoAccessWebServerConfiguratorClient<TSettings> intoAccessWebServerConfiguratorClient = new IntoAccessWebServerConfiguratorClient<TSettings>(Settings);
-				if (intoAccessWebServerConfiguratorClient.Init())
+				using IntoAccessWebServerConfiguratorClient<TSettings> client = new IntoAccessWebServerConfiguratorClient<TSettings>(Settings);
+				if (client.Init())
 				{
-					intoAccessWebServerConfiguratorClient.CheckIntoAccessWebServerLocationAndPort();
+					client.CheckIntoAccessWebServerLocationAndPort();
 					ConfigureFirewallRule(Settings.GetWebServerPath());
-					if (intoAccessWebServerConfiguratorClient.IsIntoAccessWebServerConfigured())
+					if (client.IsIntoAccessWebServerConfigured())
 					{
 						Log.Info(StringResources.Text372());
-						if (!IsWebServerConfigurationCurrent(intoAccessWebServerConfiguratorClient))
+						if (!IsWebServerConfigurationCurrent(client))
 						{
 							Log.Info(StringResources.Text373());
-							if (intoAccessWebServerConfiguratorClient.SendConfigurationToIntoAccessWebServer())
+							if (client.SendConfigurationToIntoAccessWebServer())
 							{
 								Log.Info(StringResources.Text374());
 								ConfigureFirewallRule(Settings.GetWebServerPath());
-								result = intoAccessWebServerConfiguratorClient.RestartIntoAccessWebServer();
+								result = client.RestartIntoAccessWebServer();
 								return result;
 							}
 							result = false;
@@ -691,10 +691,10 @@ namespace App.MailSettings
 					}
 					else
 					{
-						if (intoAccessWebServerConfiguratorClient.SendConfigurationToIntoAccessWebServer())
+						if (client.SendConfigurationToIntoAccessWebServer())
 						{
 							Log.Info(StringResources.Text375());
-							result = intoAccessWebServerConfiguratorClient.RestartIntoAccessWebServer();
+							result = client.RestartIntoAccessWebServer();
 							return result;
 						}
 						Log.Info(StringResources.Text376());
@@ -715,12 +715,12 @@ namespace App.MailSettings
 			{
 				return true;
 			}
-			using IntoAccessWebServerConfiguratorClient<TSettings> intoAccessWebServerConfiguratorClient = new IntoAccessWebServerConfiguratorClient<TSettings>(Settings);
-			if (intoAccessWebServerConfiguratorClient.Init())
+			using IntoAccessWebServerConfiguratorClient<TSettings> client = new IntoAccessWebServerConfiguratorClient<TSettings>(Settings);
+			if (client.Init())
 			{
-				if (intoAccessWebServerConfiguratorClient.IsIntoAccessWebServerConfigured())
+				if (client.IsIntoAccessWebServerConfigured())
 				{
-					if (intoAccessWebServerConfiguratorClient.GetIntoAccessWebServerConfiguration())
+					if (client.GetIntoAccessWebServerConfiguration())
 					{
 						Log.Info(StringResources.Text377());
 					}
@@ -830,7 +830,7 @@ namespace App.MailSettings
 			FormBorderStyle = FormBorderStyle.FixedToolWindow;
 			Name = StringResources.Text403();
 			Text = StringResources.Text404();
-			base.WindowState = FormWindowState.Minimized;
+			WindowState = FormWindowState.Minimized;
 			contextMenu.ResumeLayout(false);
 			ResumeLayout(false);
 		}
