@@ -45,7 +45,7 @@ namespace App.MailSettings
 
         public void SetSyncInterval(int value)
         {
-            this.syncIntervalInput.Value = (decimal)value;
+            this.syncIntervalInput.Value = value;
         }
 
         public void SetTimezones(List<A.ComboOption> value)
